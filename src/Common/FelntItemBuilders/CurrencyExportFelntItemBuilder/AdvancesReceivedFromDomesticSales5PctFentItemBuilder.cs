@@ -1,0 +1,74 @@
+using Converter.Invoice;
+using System;
+
+namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
+{
+    /// <summary>
+    /// Advance line for 5% domestic sales on the credit side; cash accounting empties the VAT
+    /// fields.
+    /// </summary>
+    public class AdvancesReceivedFromDomesticSales5PctFentItemBuilder : FelntItemBuilder
+    {
+        public AdvancesReceivedFromDomesticSales5PctFentItemBuilder(InvoiceExportParameters exportParameter) : base(exportParameter)
+        { }
+
+
+        public override void BuildAfagykod()
+        {
+            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? String.Empty : this.exportParameter.VatCollectorAdvancesReceivedFromDomesticSales5Pct;
+        }
+
+        public override void BuildAfagykod(string vatCollector)
+        {
+            // Cash accounting overrides even a collector passed by the caller, so the field stays
+            // empty.
+            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? String.Empty : vatCollector;
+        }
+
+        public override void BuildAfakod()
+        {
+            felntItem.Afakod = this.exportParameter.IsCashAccounting ? String.Empty : GlobalStrings.PCT_5_VAT_RATE;
+        }
+
+        public override void BuildAlapafa()
+        {
+            felntItem.Alapafa = this.exportParameter.IsCashAccounting ? String.Empty : "FA";
+        }
+
+        public override void BuildFokszam()
+        {
+            felntItem.Fokszam = this.exportParameter.AccountingConstants.AdvancesReceivedFromDomesticSales5PctLA;
+        }
+
+        public override void BuildGyujto()
+        {
+            felntItem.Gyujto = this.exportParameter.AccountingConstants.NetRevenueFromDomesticSales5PctCollector;
+        }
+
+        /// <summary>
+        /// The journal is left empty here, unlike the other advance builders that use the foreign
+        /// customer journal.
+        /// </summary>
+        public override void BuildNaplo()
+        {
+            felntItem.Naplo = String.Empty;
+        }
+
+        public override void BuildOssz(decimal amount)
+        {
+            felntItem.Ossz = amount;
+        }
+
+        public override void BuildSorszam()
+        {
+            // The serial number still comes from the foreign customer journal counter although no
+            // journal is set.
+            felntItem.Sorszam = this.exportParameter.ForeignCustomerJournalNumber.ToString();
+        }
+
+        public override void BuildTK()
+        {
+            felntItem.TK = "K";
+        }
+    }       
+}

@@ -1,0 +1,141 @@
+using Converter.Common;
+using Converter.Common.DbfStructure.Ujegyke;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Converter.Invoice.CurrencyExportFilesGenerators
+{
+    /// <summary>
+    /// Builds customer, analytics and journal record lists from the import table for one target
+    /// format. The lists are rebuilt on each GenerateExportFilesContent call.
+    /// </summary>
+    public class CurrencyUjegykeExportFilesGenerator : CurrencyExportFilesGenerator
+    {
+        private readonly List<Felvevo> felvevoList;
+        private readonly List<Felkulk> felkulkList;
+        private readonly List<Felnf> felnfList;
+
+        public CurrencyUjegykeExportFilesGenerator(InvoiceExportParameters exportParameters) : base(exportParameters)
+        {
+            felvevoList = new List<Felvevo>();
+            felkulkList = new List<Felkulk>();
+            felnfList = new List<Felnf>();
+        }
+
+        public override void GenerateExportFilesContent()
+        {
+            felvevoList.Clear();
+            felkulkList.Clear();
+            felnfList.Clear();
+            felntList.Clear();
+
+            // Each imported row takes the next analytics number, starting from the configured
+            // value. The same number links the row's analytics and journal records.
+            analyticsNumber = exportParameters.AnalyticsNumber;
+            foreach (DataRow dataRow in exportParameters.ImportDataTable.Rows)
+            {
+                var row = new CurrencyInvoiceImportDataTableRow(dataRow);
+
+                // Header rows carried in the table are skipped and do not consume a number.
+                if (row.IsNotImportColumnName)
+                {
+                    continue;
+                }
+
+                GenerateFelvevoDbfContent(row);
+                GenerateFelkulkDbfContent(row);
+                GenerateFelnfDbfContent(row);
+                GenerateFelntDbfContent(row);
+                analyticsNumber++;
+            }
+        }
+
+        public override void CreateFelvevoDbfFile()
+        {
+            Dbf.CreateUjegykeFelvevoDbf(path, felvevoList);
+        }
+
+        public override void CreateFelkulkDbfFile()
+        {
+            Dbf.CreateUjegykeFelkulkDbf(path, felkulkList);
+        }
+
+        public override void CreateFelnfDbfFile()
+        {
+            Dbf.CreateUjegykeFelnfDbf(path, felnfList);
+        }
+
+        public override int GetFelvevoListCount() => felvevoList.Count;
+
+        public override int GetFelkulkListCount() => felkulkList.Count;
+
+        public override int GetFelnfListCount() => felnfList.Count;
+
+        private void GenerateFelvevoDbfContent(CurrencyInvoiceImportDataTableRow row)
+        {
+            // Rows with the internet-customer code get no customer record when the automatic fill
+            // option is on.
+            if (exportParameters.IsFillAutomaticalWithInternetCustomerCode &&
+                settings.CodesForInternetCustomers == row.CustomerCode)
+            {
+                return;
+            }
+
+            var felvevo = new Felvevo(row);
+            // Customer records are unique by Vsz. A later row replaces an earlier one with the
+            // same key, so the last seen data wins.
+            felvevoList.RemoveAll(x => x.Vsz == felvevo.Vsz);
+            felvevoList.Add(felvevo);
+        }
+
+        private void GenerateFelkulkDbfContent(CurrencyInvoiceImportDataTableRow row)
+        {
+            var paymentType = "2";
+            // The code defaults to "2" when no payment method mapping is set. With a mapping, an
+            // unmapped method throws KeyNotFoundException.
+            if (exportParameters.MethodOfPayments.Count != 0)
+            {
+                paymentType = exportParameters.MethodOfPayments[row.MethodOfPayMent];
+            }
+            var exportVatValue1 = string.Empty;
+            var exportVatValue2 = string.Empty;
+            var exportVatValue3 = string.Empty;
+            var exportVatValue4 = string.Empty;
+            // Per-rate VAT collector accounts are filled only for domestic sales under cash
+            // accounting, and only for rates present on the row.
+            if (row.CurrencyInvoiceType == GlobalStrings.DOMESTIC_SALES_INVOICE_TYPE && exportParameters.IsCashAccounting)
+            {
+                exportVatValue1 = row.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales27Pct : string.Empty;
+                exportVatValue2 = row.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales18Pct : string.Empty;
+                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetReveneuFromDomesticSales5Pct : string.Empty;
+                exportVatValue4 = row.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales0Pct : string.Empty;
+            }
+
+            var felkulk = new Felkulk(row)
+            {
+                Szamla = analyticsNumber.ToString() ?? "",
+                Fizmod = paymentType,
+                Ezafagyf1 = exportVatValue1,
+                Ezafagyf2 = exportVatValue2,
+                Ezafagyf3 = exportVatValue3,
+                Ezafagyf4 = exportVatValue4
+            };
+
+            felkulkList.Add(felkulk);
+        }
+
+        private void GenerateFelnfDbfContent(InvoiceImportDataTableRow row)
+        {
+            // This advances the shared journal counter on exportParameters, so numbering continues
+            // across calls instead of restarting.
+            exportParameters.ForeignCustomerJournalNumber += 1;
+            var felnf = new Felnf(row)
+            {
+                Naplo = exportParameters.AccountingConstants.ForeignCustomerJournal,
+                Sorszam = exportParameters.ForeignCustomerJournalNumber.ToString() ?? "",
+                KonyvelesiSzamlaSorszam = analyticsNumber.ToString() ?? ""
+            };
+            felnfList.Add(felnf);
+        }
+    }
+}
