@@ -301,10 +301,10 @@ namespace Converter.Common
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromEUServiceDeliveryCollector);
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromExportSalesCollector);
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromExportServiceDeliveryCollector);
-                    command.Parameters.AddWithValue("" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_27_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales27PctCollector);
-                    command.Parameters.AddWithValue("" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_18_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales18PctCollector);
-                    command.Parameters.AddWithValue("" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_5_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales5PctCollector);
-                    command.Parameters.AddWithValue("" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_0_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales0PctCollector);
+                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_27_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales27PctCollector);
+                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_18_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales18PctCollector);
+                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_5_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales5PctCollector);
+                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_DOMESTIC_SALES_0_PCT_COLLECTOR_COLUMN_NAME, ac.NetRevenueFromDomesticSales0PctCollector);
                     // A single statement, so all constants are written or none of them are.
                     command.ExecuteNonQuery();
                 }

@@ -16,5 +16,13 @@ namespace Converter.Common
           System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             pi.SetValue(dgv, setting, null);
         }
+
+        public static void DoubleBuffered(this DataGridView dgv, bool setting)
+        {
+            Type dgvtype = dgv.GetType();
+            System.Reflection.PropertyInfo pi = dgvtype.GetProperty("DoubleBuffered",
+          System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            pi.SetValue(dgv, setting, null);
+        }
     }
 }

@@ -45,9 +45,9 @@ namespace Converter.Bank.Importers
                     // Both range ends are inclusive, and only forint rows are kept.
                     if (date >= startDate && date <= endDate && currency == "HUF")
                     {
-                        var partner = Util.CleanString(row.Field<string>(PARTNER_COLUMN_NAME));
+                        var partner = Util.CleanString(row.Field<string>(PARTNER_COLUMN_NAME) ?? string.Empty);
                         var bankAccountNumber = Util.CleanBankAccountNumber(row.Field<string>(BANK_ACCOUNT_NUMBER_COLUMN_NAME));
-                        var narrative = Util.CleanString(row.Field<string>(NARRATIVE_COLUMN_NAME));
+                        var narrative = Util.CleanString(row.Field<string>(NARRATIVE_COLUMN_NAME) ?? string.Empty);
                         // Field<double> throws if the amount cell is empty or not numeric.
                         var amount = Math.Round(row.Field<double>(AMOUNT_COLUMN_NAME), MidpointRounding.AwayFromZero);
                         string vszum = "";

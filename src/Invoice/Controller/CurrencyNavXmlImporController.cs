@@ -552,10 +552,8 @@ namespace Converter.Invoice.Controller
             }
             else
             {
-                // AND binds tighter than OR, so this reads as "code is null" OR ("code is empty"
-                // AND "row not skipped"). A null code is therefore counted even on a skipped row.
-                var rowFilter = GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " is null OR " +
-                                GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " = '' AND " +
+                var rowFilter = "(" + GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " is null OR " +
+                                GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " = '') AND " +
                                 GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME + " = FALSE";
                 var missingCustomerCodeRowCount = dataTable.Select(rowFilter).Length;
                 if (missingCustomerCodeRowCount != 0)

@@ -635,8 +635,8 @@ namespace Converter.Invoice.Controller
                 return;
             }
 
-            rowDoNotExport = dt.Select(GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " is null OR " +
-                GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " = '' AND " +
+            rowDoNotExport = dt.Select("(" + GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " is null OR " +
+                GlobalStrings.CUSTOMER_CODE_COLUMN_NAME + " = '') AND " +
                 GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME + " = FALSE").Count();
             if (rowDoNotExport != 0)
             {

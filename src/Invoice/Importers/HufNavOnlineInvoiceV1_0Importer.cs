@@ -60,7 +60,7 @@ namespace Converter.Invoice.Importers
                         // After that the loop stops, even if more in-range invoices follow.
                         break;
                     }
-                    Converter.Common.Invoice invoice = CreateInvoice(navOnlineInvoice);
+                    Invoice invoice = CreateInvoice(navOnlineInvoice);
                     FillInvoiceDataTable(invoice);
                     importLimit += 1;
                 }
@@ -69,16 +69,16 @@ namespace Converter.Invoice.Importers
             var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.Parse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last()));
             // Materialises the sorted rows into a new table, replacing the field. A second Import
             // call would append to this sorted copy.
-            importDataTable = orderedDataTable.AsDataView().ToTable();
+            importDataTable = orderedDataTable.Any() ? orderedDataTable.CopyToDataTable() : importDataTable.Clone();
             return importDataTable;
         }
 
-        private Common.Invoice CreateInvoice(InvoiceExchangeType navOnlineInvoice)
+        private Invoice CreateInvoice(InvoiceExchangeType navOnlineInvoice)
         {
             // Totals come from the first summary item, which is assumed to be a normal (not
             // simplified) summary; any other type makes the cast throw. All amounts are rounded
             // half away from zero, e.g. 10.5 -> 11 and -10.5 -> -11.
-            Common.Invoice invoice = new Common.Invoice()
+            Invoice invoice = new Invoice()
             {
                 InvoiceNumber = navOnlineInvoice.invoiceHead.invoiceData.invoiceNumber,
                 IsAdvance = false,
@@ -164,7 +164,7 @@ namespace Converter.Invoice.Importers
             return invoice;
         }
 
-        private void ModifyOrAddVatRow(string vatRate, SummaryByVatRateType item, Common.Invoice invoice)
+        private void ModifyOrAddVatRow(string vatRate, SummaryByVatRateType item, Invoice invoice)
         {
             if (invoice.VatRows.ContainsKey(vatRate))
             {
@@ -186,7 +186,7 @@ namespace Converter.Invoice.Importers
             }
         }
 
-        private static void SetPaymentMethod(InvoiceExchangeType navOnlineInvoice, Common.Invoice invoice)
+        private static void SetPaymentMethod(InvoiceExchangeType navOnlineInvoice, Invoice invoice)
         {
             // Payment methods without an explicit case fall through to "Egyéb".
             switch (navOnlineInvoice.invoiceHead.invoiceData.paymentMethod)

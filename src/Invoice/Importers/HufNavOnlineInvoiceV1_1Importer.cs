@@ -70,15 +70,15 @@ namespace Converter.Invoice.Importers
             }
             // Növekvő sorrendbe rendezzük a számlákat
             var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.Parse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last()));
-            importDataTable = orderedDataTable.AsDataView().ToTable();
+            importDataTable = orderedDataTable.Any() ? orderedDataTable.CopyToDataTable() : importDataTable.Clone();
             return importDataTable;
         }
 
-        private Common.Invoice CreateInvoice(InvoiceExchangeType navOnlineInvoice)
+        private Invoice CreateInvoice(InvoiceExchangeType navOnlineInvoice)
         {
             // The first summary item must be a normal summary and the address a detailed address,
             // or the casts throw.
-            Common.Invoice invoice = new Common.Invoice()
+            Invoice invoice = new Invoice()
             {
                 InvoiceNumber = navOnlineInvoice.invoiceHead.invoiceData.invoiceNumber,
                 IsAdvance = false,
@@ -163,7 +163,7 @@ namespace Converter.Invoice.Importers
             return invoice;
         }
 
-        private void ModifyOrAddVatRow(string vatRate, SummaryByVatRateType item, Common.Invoice invoice)
+        private void ModifyOrAddVatRow(string vatRate, SummaryByVatRateType item, Invoice invoice)
         {
             if (invoice.VatRows.ContainsKey(vatRate))
             {
@@ -185,7 +185,7 @@ namespace Converter.Invoice.Importers
                 invoice.VatRows.Add(vatRate, vatRow);
             }
         }
-        private static void SetPaymentMethod(InvoiceExchangeType navOnlineInvoice, Common.Invoice invoice)
+        private static void SetPaymentMethod(InvoiceExchangeType navOnlineInvoice, Invoice invoice)
         {
             switch (navOnlineInvoice.invoiceHead.invoiceData.paymentMethod)
             {

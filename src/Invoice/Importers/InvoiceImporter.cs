@@ -74,7 +74,7 @@ namespace Converter.Invoice.Importers
         /// <summary>
         /// Számla DataTable feltöltése számla adatokkal
         /// </summary>
-        protected virtual void FillInvoiceDataTable(Common.Invoice invoice)
+        protected virtual void FillInvoiceDataTable(Invoice invoice)
         {
             // Builds one row per invoice. Every row starts as exportable and of the normal invoice
             // type.

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
-using Converter.Invoice.Config;
 using log4net;
 
 
