@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Converter.Common.View
+{
+    public class ChangesForm : Form
+    {
+        public ChangesForm()
+        {
+        }
+    }
+}

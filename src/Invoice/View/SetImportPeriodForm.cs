@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Converter.Invoice.View
+{
+    public class SetImportPeriodForm : Form
+    {
+        public SetImportPeriodForm(Period period)
+        {
+        }
+    }
+}
