@@ -311,8 +311,8 @@ namespace Converter.Common
             else
             {
                 // Clicking the item that is already checked closes its screen.
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
@@ -346,8 +346,8 @@ namespace Converter.Common
             }
             else
             {
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
@@ -374,8 +374,8 @@ namespace Converter.Common
             }
             else
             {
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
@@ -402,8 +402,8 @@ namespace Converter.Common
             }
             else
             {
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
@@ -434,8 +434,8 @@ namespace Converter.Common
             }
             else
             {
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
@@ -467,8 +467,8 @@ namespace Converter.Common
             }
             else
             {
-                RemoveUserControl();
-                SetImportToolStripMenuItemsUnChecked();
+                if (RemoveUserControl())
+                    SetImportToolStripMenuItemsUnChecked();
             }
         }
 
