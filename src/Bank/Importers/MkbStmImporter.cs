@@ -102,7 +102,6 @@ namespace Converter.Bank.Importers
                 // decimal separator is a comma.
                 var value = double.Parse(honi + "," + filler);
                 value = ter == "-" ? -value : value;
-                value = Math.Round(value, MidpointRounding.AwayFromZero);
 
                 // Debits take their date and partner fields from a different part of the record
                 // than credits, so the sign must be known before the date is read.
@@ -119,6 +118,7 @@ namespace Converter.Bank.Importers
                     :
                     Util.CleanBankAccountNumber(line.Substring(322, 34));
                 var narrative = Util.CleanString(line.Substring(356, 140));
+                value = Math.Round(value, MidpointRounding.AwayFromZero);
 
                 var text = CreateText(narrative, name);
 
