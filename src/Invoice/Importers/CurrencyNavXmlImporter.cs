@@ -77,9 +77,9 @@ namespace Converter.Invoice.Importers
                     continue;
                 }
 
-                // The check runs before the increment, so in free mode 51 invoices (index 0
-                // through 50) are imported before the loop stops.
-                if (this.isFreeMode && index > 50)
+                // The check runs before the increment, so in free mode 50 invoices (index 0
+                // through 49) are imported before the loop stops.
+                if (this.isFreeMode && index >= 50)
                 {
                     break;
                 }
