@@ -13,28 +13,19 @@ using Xunit;
 namespace Converter.Tests
 {
     /// <summary>
-    /// Database keeps its file name in a static readonly field built once from the work folder.
-    /// These tests point that field, once, at a file in a temporary folder, so a developer's real
-    /// settings file is never touched. Before each test the file is made anew from the shipped
-    /// script by install-db.sh, as the start command makes the real one.
+    /// Before each test the settings file is made anew from the shipped script by install-db.sh,
+    /// as the start command makes the real one (see TestDatabase).
     /// </summary>
     public class DatabaseTests : IDisposable
     {
-        private static readonly string folder = Path.Combine(Path.GetTempPath(), "KonverterDbTests-" + Guid.NewGuid().ToString("N"));
-        private static readonly string file = Path.Combine(folder, "KonverterDb.sdf");
+        private static readonly string folder = TestDatabase.Folder;
+        private static readonly string file = TestDatabase.File;
         private static readonly string previousYearFolder = Path.Combine(folder, "previous");
         private static readonly string previousYearFile = Path.Combine(previousYearFolder, "KonverterDb.sdf");
 
-        static DatabaseTests()
-        {
-            // Joined with a backslash, as Database.cs joins the work folder and the file name.
-            typeof(Database).GetField("fileName", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, folder + "\\KonverterDb.sdf");
-        }
-
         public DatabaseTests()
         {
-            Install(folder);
+            TestDatabase.Install(folder);
         }
 
         public void Dispose()
@@ -125,7 +116,7 @@ namespace Converter.Tests
             Directory.CreateDirectory(previousYearFolder);
             File.Copy(file, previousYearFile);
             File.Delete(file);
-            Install(folder);
+            TestDatabase.Install(folder);
 
             Assert.Equal(1, Database.GetPreviousYearDatabaseVersionNumber(previousYearFile));
             Assert.Equal("E:\\", new GlobalSettings(Database.GetPreviousYearSettings(previousYearFile)).Drive);
@@ -181,7 +172,7 @@ namespace Converter.Tests
         {
             // The fourth column of the step is already there, so the first three are added and
             // then the fourth fails.
-            RunSqlite(file, "ALTER TABLE Allandok ADD " + GlobalStrings.ADVANCE_0_LEDGER_ACCOUNT_COLUMN_NAME + " NVARCHAR(8)");
+            TestDatabase.RunSqlite(file, "ALTER TABLE Allandok ADD " + GlobalStrings.ADVANCE_0_LEDGER_ACCOUNT_COLUMN_NAME + " NVARCHAR(8)");
 
             Assert.ThrowsAny<Exception>(() => Database.UpdateDatabaseToVersion2());
 
@@ -218,7 +209,7 @@ namespace Converter.Tests
         {
             Database.UpdateSettings(NewSettings("D:\\"));
 
-            Install(folder);
+            TestDatabase.Install(folder);
 
             Assert.Equal("D:\\", new GlobalSettings(Database.GetSettings()).Drive);
         }
@@ -247,44 +238,6 @@ namespace Converter.Tests
                 LedgerAccount = "8721",
                 CompanyId = companyId
             };
-        }
-
-        /// <summary>
-        /// Runs the repository's install-db.sh for the folder.
-        /// </summary>
-        private static void Install(string targetFolder)
-        {
-            string directory = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(directory, "install-db.sh")))
-            {
-                directory = Path.GetDirectoryName(directory.TrimEnd(Path.DirectorySeparatorChar));
-            }
-
-            Run("sh", "\"" + Path.Combine(directory, "install-db.sh") + "\" \"" + targetFolder + "\"", null);
-        }
-
-        private static void RunSqlite(string databaseFile, string sql)
-        {
-            Run("sqlite3", "-bail \"" + databaseFile + "\"", sql);
-        }
-
-        private static void Run(string program, string arguments, string input)
-        {
-            ProcessStartInfo startInfo = new ProcessStartInfo(program, arguments)
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardError = true
-            };
-
-            using (Process process = Process.Start(startInfo))
-            {
-                process.StandardInput.Write(input ?? "");
-                process.StandardInput.Close();
-                string error = process.StandardError.ReadToEnd();
-                process.WaitForExit();
-                Assert.True(process.ExitCode == 0, program + " failed: " + error);
-            }
         }
     }
 }
