@@ -113,14 +113,14 @@ namespace Converter.Invoice.View
 
         /// <summary>
         /// The export reads the flag set here: the shared code gets no customer record of its own
-        /// and is posted as "Internetes vevő".
+        /// and is posted as "Internetes vevő". The export compares the code with the setting as it
+        /// is, so the code is written unchanged.
         /// </summary>
         private void FillWithInternetCustomerCode()
         {
-            string customerCode = internetCustomerCode.Trim();
             foreach (DataRow row in GetRowsWithoutCustomerCode().ToList())
             {
-                row[GlobalStrings.CUSTOMER_CODE_COLUMN_NAME] = customerCode;
+                row[GlobalStrings.CUSTOMER_CODE_COLUMN_NAME] = internetCustomerCode;
             }
             exportParameter.IsFillAutomaticalWithInternetCustomerCode = true;
         }
