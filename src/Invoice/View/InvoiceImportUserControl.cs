@@ -45,6 +45,8 @@ namespace Converter.Invoice.View
             headerLabel.Text = headerText;
             MainForm = mainForm;
             dgvImport.DoubleBuffered(true);
+            // The read button waits for a file to be chosen.
+            btnReadImportFile.Enabled = false;
             Reset();
 
             Dock = DockStyle.Fill;
@@ -57,7 +59,7 @@ namespace Converter.Invoice.View
 
         /// <summary>
         /// Returns the screen to its state before a read: the grid is unbound and everything but the
-        /// browse button is disabled.
+        /// browse and read buttons is disabled.
         /// </summary>
         public void Reset()
         {
@@ -65,7 +67,6 @@ namespace Converter.Invoice.View
             tbxCompanyNumber.Text = string.Empty;
             tbxCompanyNumber.Enabled = false;
             cmbFilter.Enabled = false;
-            btnReadImportFile.Enabled = false;
             btnExportInvoices.Enabled = false;
             btnDataFromAccountingSoftware.Enabled = false;
             btnFillVatRows.Enabled = false;
