@@ -14,7 +14,7 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? string.Empty : this.exportParameter.VatCollectorNetRevenueFromDomesticSales5Pct;
+            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? string.Empty : this.exportParameter.VatCollectorNetReveneuFromDomesticSales5Pct;
         }
 
         public override void BuildAfagykod(string vatCollector)
@@ -45,12 +45,9 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
         }
 
 
-        /// <summary>
-        /// The journal is left empty here, unlike the 18% and 27% net revenue builders.
-        /// </summary>
         public override void BuildNaplo()
         {
-            felntItem.Naplo = string.Empty;
+            felntItem.Naplo = this.exportParameter.AccountingConstants.ForeignCustomerJournal;
         }
 
         public override void BuildOssz(decimal amount)
@@ -60,8 +57,6 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildSorszam()
         {
-            // The serial number still comes from the foreign customer journal counter although no
-            // journal is set.
             felntItem.Sorszam = this.exportParameter.ForeignCustomerJournalNumber.ToString();
         }
 

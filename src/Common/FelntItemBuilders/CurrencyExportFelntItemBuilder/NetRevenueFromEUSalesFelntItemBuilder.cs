@@ -4,7 +4,8 @@ using System;
 namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 {
     /// <summary>
-    /// Net revenue line for EU sales: no VAT code or base, posted on the credit side.
+    /// Net revenue line for EU sales: always 0% VAT with base "FA", with no cash accounting
+    /// check.
     /// </summary>
     public class NetRevenueFromEUSalesFelntItemBuilder : FelntItemBuilder
     {
@@ -13,24 +14,23 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = String.Empty;
+            felntItem.Afagykod = this.exportParameter.VatCollectorNetRevenueFromEUSales;
         }
 
         public override void BuildAfagykod(string vatCollector)
         {
-            // Unlike the parameterless version, this writes the caller's collector even though the
-            // VAT code stays empty.
+            // The caller's collector is written unchanged, with no cash accounting check.
             felntItem.Afagykod = vatCollector;
         }
 
         public override void BuildAfakod()
         {
-            felntItem.Afakod = String.Empty;
+            felntItem.Afakod = GlobalStrings.PCT_0_VAT_RATE;
         }
 
         public override void BuildAlapafa()
         {
-            felntItem.Alapafa = String.Empty;
+            felntItem.Alapafa = "FA";
         }
 
         public override void BuildFokszam()
