@@ -21,6 +21,11 @@ namespace Converter.Common.FelntItemBuilders.HufExportFelntItemBuilder
             felntItem.Afagykod = string.Empty;
         }
 
+        public override void BuildAfagykod(string vatCollector)
+        {
+            felntItem.Afagykod = string.Empty;
+        }
+
         public override void BuildAfakod()
         {
             felntItem.Afakod = string.Empty;
