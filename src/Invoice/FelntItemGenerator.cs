@@ -2,6 +2,7 @@ using Converter.Common;
 using Converter.Common.DbfStructure;
 using Converter.Common.FelntItemBuilders;
 using System;
+using HufExportFelntItemBuilder = Converter.Common.FelntItemBuilders.HufExportFelntItemBuilder;
 
 namespace Converter.Invoice
 {

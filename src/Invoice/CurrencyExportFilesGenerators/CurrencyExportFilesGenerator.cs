@@ -3,6 +3,7 @@ using System;
 using Converter.Common;
 using Converter.Common.FelntItemBuilders;
 using Converter.Common.DbfStructure;
+using CurrencyExportFelntItemBuilder = Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder;
 
 namespace Converter.Invoice.CurrencyExportFilesGenerators
 {
