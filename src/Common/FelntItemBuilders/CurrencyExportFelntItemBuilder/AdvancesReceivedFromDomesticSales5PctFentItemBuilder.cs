@@ -45,13 +45,9 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
             felntItem.Gyujto = this.exportParameter.AccountingConstants.NetRevenueFromDomesticSales5PctCollector;
         }
 
-        /// <summary>
-        /// The journal is left empty here, unlike the other advance builders that use the foreign
-        /// customer journal.
-        /// </summary>
         public override void BuildNaplo()
         {
-            felntItem.Naplo = String.Empty;
+            felntItem.Naplo = this.exportParameter.AccountingConstants.ForeignCustomerJournal;
         }
 
         public override void BuildOssz(decimal amount)
@@ -61,8 +57,6 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildSorszam()
         {
-            // The serial number still comes from the foreign customer journal counter although no
-            // journal is set.
             felntItem.Sorszam = this.exportParameter.ForeignCustomerJournalNumber.ToString();
         }
 
