@@ -3,20 +3,16 @@ using Converter.Invoice;
 namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 {
     /// <summary>
-    /// Posts export service delivery net revenue at 0%. Its default VAT collector is the export
-    /// sales one, while its ledger account and collector are service specific.
+    /// Posts export service delivery net revenue at 0%, with its own VAT collector, ledger account
+    /// and collector.
     /// </summary>
     public class NetRevenuFromExportServiceDeliveryFelntItemBuilder : FelntItemBuilder
     {
         public NetRevenuFromExportServiceDeliveryFelntItemBuilder(InvoiceExportParameters exportParameter) : base(exportParameter) { }
 
-        /// <summary>
-        /// Reads VatCollectorNetRevenueFromExportSales, so changing that setting affects both
-        /// export sales and export service lines.
-        /// </summary>
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = exportParameter.VatCollectorNetRevenueFromExportSales;
+            felntItem.Afagykod = exportParameter.VatCollectorNetRevenueFromExportServiceDelivery;
         }
 
         public override void BuildAfagykod(string vatCollector)
@@ -34,10 +30,6 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
             felntItem.Alapafa = "FA";
         }
 
-        /// <summary>
-        /// Keeps the service delivery ledger account, even though the VAT collector is shared with
-        /// export sales.
-        /// </summary>
         public override void BuildFokszam()
         {
             felntItem.Fokszam = exportParameter.AccountingConstants.NetRevenueFromExportServiceDeliveryLA;
