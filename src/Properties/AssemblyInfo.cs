@@ -13,3 +13,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyVersion("2.0.0.0")]
 [assembly: AssemblyFileVersion("2.0.0.0")]
 [assembly: log4net.Config.XmlConfigurator(ConfigFile = "log4net.config", Watch = false)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Konverter.Tests")]
