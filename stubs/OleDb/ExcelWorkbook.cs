@@ -5,9 +5,9 @@
 // With HDR=YES (the default) the first row gives the column names; an empty or repeated name
 // becomes F<n>, n being the column's place from 1. Each column gets the type of most of the
 // non-empty cells in its first 8 data rows (Double, DateTime, Boolean or String; on a tie the
-// earlier of these; String when all are empty). A cell of another type comes back as DBNull,
-// except that with IMEX=1 a column whose first 8 rows mix types is String and every cell comes
-// back as text.
+// earlier of these; String when all are empty). A cell of another type comes back as DBNull.
+// With IMEX=1 a column whose first 8 rows mix types is String, and every cell of a String column
+// comes back as text.
 
 using System.Collections.Generic;
 using System.Globalization;
@@ -175,7 +175,7 @@ namespace System.Data.OleDb
                 var values = new object[columnCount];
                 for (var c = 0; c < columnCount; c++)
                 {
-                    values[c] = ToColumnType(Cell(r, c), result.Columns[c].DataType);
+                    values[c] = ToColumnType(Cell(r, c), result.Columns[c].DataType, mixedAsText);
                 }
                 result.LoadDataRow(values, true);
             }
@@ -184,7 +184,7 @@ namespace System.Data.OleDb
             return result;
         }
 
-        private static object ToColumnType(object value, Type type)
+        private static object ToColumnType(object value, Type type, bool mixedAsText)
         {
             if (value == null)
             {
@@ -197,7 +197,7 @@ namespace System.Data.OleDb
                 return type == typeof(double) ? Convert.ToDouble(value, CultureInfo.InvariantCulture) : value;
             }
 
-            if (type != typeof(string))
+            if (type != typeof(string) || !mixedAsText)
             {
                 return DBNull.Value;
             }
