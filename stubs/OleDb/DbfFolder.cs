@@ -105,12 +105,6 @@ namespace System.Data.OleDb
 
         public int Execute(string sql, IList<KeyValuePair<string, object>> parameters)
         {
-            if (JetSql.IsSelect(sql))
-            {
-                Select(sql);
-                return -1;
-            }
-
             if (sql != null && sql.TrimStart().StartsWith("CREATE", StringComparison.OrdinalIgnoreCase))
             {
                 CreateTable(sql);

@@ -79,7 +79,7 @@ namespace System.Data.OleDb
         public DataTable Select(string sql)
         {
             var statement = JetSql.ParseSelect(sql);
-            var name = statement.Table.Trim('\'');
+            var name = statement.Table.Trim('\'').Replace("''", "'");
             var sheet = name.EndsWith("$")
                 ? sheets.FirstOrDefault(s => s.Key.Equals(name.Substring(0, name.Length - 1), StringComparison.OrdinalIgnoreCase))
                 : default(KeyValuePair<string, List<object[]>>);
@@ -88,23 +88,12 @@ namespace System.Data.OleDb
                 throw new ArgumentException("The Microsoft Jet database engine could not find the object '" + statement.Table + "'.");
             }
 
-            var table = ReadSheet(sheet.Value);
-
-            if (statement.Columns != null)
+            if (statement.Columns != null || statement.OrderBy.Count > 0)
             {
-                var columns = statement.Columns.Select(c => table.Columns[c] ?? throw new ArgumentException("No value given for one or more required parameters. Unknown column '" + c + "'.")).ToList();
-                var view = new DataView(table);
-                table = view.ToTable(false, columns.Select(c => c.ColumnName).ToArray());
+                throw new NotSupportedException("This OLE DB stand-in runs only SELECT * FROM [<sheet>$] on Excel files.");
             }
 
-            if (statement.OrderBy.Count > 0)
-            {
-                var view = new DataView(table) { Sort = string.Join(", ", statement.OrderBy.Select(o => "[" + o.Key + "]" + (o.Value ? " DESC" : ""))) };
-                table = view.ToTable();
-            }
-
-            table.AcceptChanges();
-            return table;
+            return ReadSheet(sheet.Value);
         }
 
         private static string TableName(string sheet)

@@ -50,11 +50,6 @@ namespace System.Data.OleDb
 
         private static readonly Regex placeholderRegex = new Regex(@"^(\?|@\w+)$", OPTIONS);
 
-        public static bool IsSelect(string sql)
-        {
-            return sql != null && Regex.IsMatch(sql, @"^\s*SELECT\s", OPTIONS);
-        }
-
         public static SelectStatement ParseSelect(string sql)
         {
             var match = selectRegex.Match(sql ?? string.Empty);
