@@ -5,9 +5,9 @@
 // With HDR=YES (the default) the first row gives the column names; an empty or repeated name
 // becomes F<n>, n being the column's place from 1. Each column gets the type of most of the
 // non-empty cells in its first 8 data rows (Double, DateTime, Boolean or String; on a tie the
-// earlier of these; String when all are empty). A cell of another type comes back as DBNull,
-// except that with IMEX=1 a column whose first 8 rows mix types is String and every cell comes
-// back as text.
+// earlier of these; String when all are empty). A cell of another type comes back as DBNull.
+// With IMEX=1 a column whose first 8 rows mix types is String, and every cell of a String column
+// comes back as text.
 
 using System.Collections.Generic;
 using System.Globalization;
@@ -79,7 +79,7 @@ namespace System.Data.OleDb
         public DataTable Select(string sql)
         {
             var statement = JetSql.ParseSelect(sql);
-            var name = statement.Table.Trim('\'');
+            var name = statement.Table.Trim('\'').Replace("''", "'");
             var sheet = name.EndsWith("$")
                 ? sheets.FirstOrDefault(s => s.Key.Equals(name.Substring(0, name.Length - 1), StringComparison.OrdinalIgnoreCase))
                 : default(KeyValuePair<string, List<object[]>>);
@@ -88,23 +88,12 @@ namespace System.Data.OleDb
                 throw new ArgumentException("The Microsoft Jet database engine could not find the object '" + statement.Table + "'.");
             }
 
-            var table = ReadSheet(sheet.Value);
-
-            if (statement.Columns != null)
+            if (statement.Columns != null || statement.OrderBy.Count > 0)
             {
-                var columns = statement.Columns.Select(c => table.Columns[c] ?? throw new ArgumentException("No value given for one or more required parameters. Unknown column '" + c + "'.")).ToList();
-                var view = new DataView(table);
-                table = view.ToTable(false, columns.Select(c => c.ColumnName).ToArray());
+                throw new NotSupportedException("This OLE DB stand-in runs only SELECT * FROM [<sheet>$] on Excel files.");
             }
 
-            if (statement.OrderBy.Count > 0)
-            {
-                var view = new DataView(table) { Sort = string.Join(", ", statement.OrderBy.Select(o => "[" + o.Key + "]" + (o.Value ? " DESC" : ""))) };
-                table = view.ToTable();
-            }
-
-            table.AcceptChanges();
-            return table;
+            return ReadSheet(sheet.Value);
         }
 
         private static string TableName(string sheet)
@@ -175,7 +164,7 @@ namespace System.Data.OleDb
                 var values = new object[columnCount];
                 for (var c = 0; c < columnCount; c++)
                 {
-                    values[c] = ToColumnType(Cell(r, c), result.Columns[c].DataType);
+                    values[c] = ToColumnType(Cell(r, c), result.Columns[c].DataType, mixedAsText);
                 }
                 result.LoadDataRow(values, true);
             }
@@ -184,7 +173,7 @@ namespace System.Data.OleDb
             return result;
         }
 
-        private static object ToColumnType(object value, Type type)
+        private static object ToColumnType(object value, Type type, bool mixedAsText)
         {
             if (value == null)
             {
@@ -197,7 +186,7 @@ namespace System.Data.OleDb
                 return type == typeof(double) ? Convert.ToDouble(value, CultureInfo.InvariantCulture) : value;
             }
 
-            if (type != typeof(string))
+            if (type != typeof(string) || !mixedAsText)
             {
                 return DBNull.Value;
             }
