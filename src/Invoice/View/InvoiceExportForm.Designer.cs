@@ -441,6 +441,7 @@ namespace Converter.Invoice.View {
             this.groupBox3.AutoSize = true;
             this.groupBox3.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.groupBox3.Controls.Add(this.flowLayoutPanel3);
+            this.groupBox3.Dock = DockStyle.Fill;
             this.groupBox3.Location = new System.Drawing.Point(3, 143);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(230, 100);
