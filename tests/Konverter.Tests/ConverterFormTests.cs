@@ -90,12 +90,13 @@ namespace Converter.Tests
 
             using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK))
             {
-                Start();
+                // Load ends the program, so under Mono Show finds the form already disposed.
+                Record.Exception(() => Start());
 
                 Assert.Contains("csak a 3 verziójú adatbázissal", dialogs.Seen[0]);
                 Assert.Contains("a program bezáródik", dialogs.Seen[1]);
             }
-            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
