@@ -42,7 +42,7 @@ namespace Converter.Tests
         public static void Install(string targetFolder)
         {
             string directory = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(directory, "install-db.sh")))
+            while (!System.IO.File.Exists(Path.Combine(directory, "install-db.sh")))
             {
                 directory = Path.GetDirectoryName(directory.TrimEnd(Path.DirectorySeparatorChar));
             }
