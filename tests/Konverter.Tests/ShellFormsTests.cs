@@ -2,13 +2,12 @@ using Converter.Bank;
 using Converter.Common;
 using Converter.Common.View;
 using Converter.Invoice;
+using Converter.Properties;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Xunit;
 
@@ -132,13 +131,7 @@ namespace Converter.Tests
             string fsDat = Util.CreateFsDatPath();
             bool hadFsDat = File.Exists(fsDat);
 
-            // Mono cannot build ConverterForm itself: its resources set TableLayoutPanel.LayoutSettings
-            // through a type converter, which Mono refuses. The form reaches only its status label.
-            ConverterForm mainForm = (ConverterForm)FormatterServices.GetUninitializedObject(typeof(ConverterForm));
-            GC.SuppressFinalize(mainForm);
-            typeof(ConverterForm).GetField("lblRegisteredUser", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(mainForm, new Label { Text = "Regisztrált felhasználó: Demó" });
-
+            using (ConverterForm mainForm = new ConverterForm())
             using (RegistrationForm form = new RegistrationForm(mainForm))
             {
                 form.Show();
@@ -184,13 +177,11 @@ namespace Converter.Tests
         [Fact]
         public void ChangesForm_DoNotShowAgain_ClearsIsShowChanges()
         {
-            // Properties.Settings is internal; its user.config is reached through the base class.
-            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(ConverterForm).Assembly
-                .GetType("Converter.Properties.Settings").GetProperty("Default").GetValue(null);
-            object isShowChanges = settings["isShowChanges"];
+            Settings settings = Settings.Default;
+            bool isShowChanges = settings.isShowChanges;
             try
             {
-                settings["isShowChanges"] = true;
+                settings.isShowChanges = true;
                 using (ChangesForm form = new ChangesForm())
                 {
                     form.Show();
@@ -202,11 +193,11 @@ namespace Converter.Tests
                 }
 
                 settings.Reload();
-                Assert.False((bool)settings["isShowChanges"]);
+                Assert.False(settings.isShowChanges);
             }
             finally
             {
-                settings["isShowChanges"] = isShowChanges;
+                settings.isShowChanges = isShowChanges;
                 settings.Save();
             }
         }
