@@ -165,7 +165,8 @@ namespace Converter.Tests
         {
             var opened = new List<Form>();
             using (var closer = new Timer { Interval = 50 })
-            using (var form = new SwitchStandardVersionForm(null))
+            using (var mainForm = new ConverterForm())
+            using (var form = new SwitchStandardVersionForm(mainForm))
             {
                 closer.Tick += (s, e) =>
                 {
