@@ -11,7 +11,7 @@ INSERT INTO Verzio (Verzio) VALUES (1);
 
 CREATE TABLE Beallitasok (
     KonyveloProgramTipusa INT NOT NULL DEFAULT 1,
-    Meghajto NVARCHAR(3),
+    Meghajto NVARCHAR(260),
     FrissitesEllenorzes BIT NOT NULL DEFAULT 0,
     InternetesVevokKodja NVARCHAR(5),
     VevokoddalBovitettXml BIT NOT NULL DEFAULT 0,
