@@ -307,6 +307,10 @@ namespace Converter.Bank.View
             {
                 btnShowConditionsTableSettingsForm.PerformClick();
             }
+            else if (keyData == (Keys.E | Keys.Control))
+            {
+                btnExportToCsv.PerformClick();
+            }
             else if (keyData == (Keys.F | Keys.Control))
             {
                 btnShowExportForm.PerformClick();
