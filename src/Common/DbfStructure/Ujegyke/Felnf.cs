@@ -25,6 +25,14 @@ namespace Converter.Common.DbfStructure.Ujegyke
             this.Nfvsz = row.CustomerCode;
         }
 
+        /// <summary>
+        /// For the bank posting, which has no invoice row. The caller sets every field the bank
+        /// writers read.
+        /// </summary>
+        public Felnf()
+        {
+        }
+
         public string Naplo { get; set; }
 
         public string Sorszam { get; set; }

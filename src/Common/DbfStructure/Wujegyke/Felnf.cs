@@ -11,6 +11,10 @@ namespace Converter.Common.DbfStructure.Wujegyke
         {
         }
 
+        public Felnf()
+        {
+        }
+
         public override string Szoveg
         {
             get
