@@ -8,6 +8,8 @@ using Converter.Common.DbfStructure;
 using Converter.Common.DbfStructure.Ujegyke;
 using Converter.Properties;
 
+using W = Converter.Common.DbfStructure.Wujegyke;
+
 namespace Converter.Bank.View
 {
     /// <summary>
@@ -146,18 +148,20 @@ namespace Converter.Bank.View
                 DateTime date = row.Field<DateTime>(GlobalStrings.DATE_COLUMN_NAME);
                 decimal amount = row.Field<decimal>(GlobalStrings.AMOUNT_COLUMN_NAME);
 
-                felnfList.Add(new Felnf
-                {
-                    Naplo = tbxJournal.Text,
-                    Sorszam = sorszam.ToString(),
-                    Bizev = date.ToString("yy"),
-                    Honap = date.ToString("MM"),
-                    Bizdat = date.ToString("dd"),
-                    Bizszam = string.Empty,
-                    // The text may have been edited in the grid, and not every importer cuts it,
-                    // so it is cut to the SZOVEG width here.
-                    Szoveg = Util.SubText(row[GlobalStrings.TEXT_COLUMN_NAME].ToString(), Program.globalSettings.AccountingSoftwareType)
-                });
+                // The WUJEGYKE record cuts the text to 40 characters instead of 25. Not every
+                // importer cuts the text, so the record's cut is the one that counts.
+                Felnf felnf = Program.globalSettings.AccountingSoftwareType == AccountingSoftwareType.WUJEGYKE ? new W.Felnf() : new Felnf();
+
+                felnf.Naplo = tbxJournal.Text;
+                felnf.Sorszam = sorszam.ToString();
+                felnf.Bizev = date.ToString("yy");
+                felnf.Honap = date.ToString("MM");
+                felnf.Bizdat = date.ToString("dd");
+                // A bank item has no document number; BIZSZAM is written empty.
+                felnf.KonyvelesiSzamlaSorszam = string.Empty;
+                felnf.Szoveg = row[GlobalStrings.TEXT_COLUMN_NAME].ToString();
+
+                felnfList.Add(felnf);
 
                 felntList.Add(new Felnt
                 {
