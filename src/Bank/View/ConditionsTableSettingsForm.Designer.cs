@@ -15,7 +15,6 @@ namespace Converter.Bank.View
 
         private void InitializeComponent()
         {
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.dgvConditions = new System.Windows.Forms.DataGridView();
@@ -73,9 +72,6 @@ namespace Converter.Bank.View
             this.colTransactionType,
             this.colLedgerAccount,
             this.colCompanyId});
-            // A cleared cell gives null instead of DBNull, which a string property cannot take.
-            dataGridViewCellStyle1.DataSourceNullValue = null;
-            this.dgvConditions.DefaultCellStyle = dataGridViewCellStyle1;
             this.dgvConditions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvConditions.Location = new System.Drawing.Point(3, 22);
             this.dgvConditions.Name = "dgvConditions";

@@ -35,6 +35,9 @@ namespace Converter.Bank.View
         {
             InitializeComponent();
 
+            // A cleared cell gives null instead of DBNull, which a string property cannot take.
+            dgvConditions.DefaultCellStyle.DataSourceNullValue = null;
+
             // The combo columns store the codes and show their Hungarian names.
             SetComboBoxColumn(colColumnName, new Dictionary<string, string>
             {
