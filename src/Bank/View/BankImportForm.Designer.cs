@@ -132,9 +132,10 @@ namespace Converter.Bank.View
             // 
             // dtpStartDate
             // 
+            this.dtpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpStartDate.Location = new System.Drawing.Point(100, 59);
             this.dtpStartDate.Name = "dtpStartDate";
-            this.dtpStartDate.Size = new System.Drawing.Size(150, 20);
+            this.dtpStartDate.Size = new System.Drawing.Size(100, 20);
             this.dtpStartDate.TabIndex = 5;
             // 
             // label4
@@ -149,9 +150,10 @@ namespace Converter.Bank.View
             // 
             // dtpEndDate
             // 
+            this.dtpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpEndDate.Location = new System.Drawing.Point(100, 85);
             this.dtpEndDate.Name = "dtpEndDate";
-            this.dtpEndDate.Size = new System.Drawing.Size(150, 20);
+            this.dtpEndDate.Size = new System.Drawing.Size(100, 20);
             this.dtpEndDate.TabIndex = 7;
             // 
             // flowLayoutPanel1
