@@ -197,6 +197,30 @@ namespace Converter.Tests
         }
 
         [Fact]
+        public void Export_WrongCompanyIdOrMissingFolder_IsRefusedWithTheCodesMessage()
+        {
+            ImportOtpCsv();
+            foreach (DataRow row in screen.ImportDataTable.Rows) row[GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME] = "311";
+            Find<TextBox>(screen, "tbxCompanyId").Text = "1";
+            var seen = Click("btnShowExportForm", form => DialogResult.OK);
+            Find<TextBox>(screen, "tbxCompanyId").Text = "002";
+            seen.AddRange(Click("btnShowExportForm", form => DialogResult.OK));
+
+            Assert.Collection(seen, s => Assert.Contains("cégazonosító nem megfelelő", s), s => Assert.Contains("Nem található 002 sorszámú", s));
+        }
+
+        [Fact]
+        public void ContraAccountFilter_ShowsTheRowsWithoutLedgerAccount()
+        {
+            ImportOtpCsv();
+            screen.ImportDataTable.Rows[0][GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME] = "311";
+
+            Find<ComboBox>(screen, "cmbFilteringContraAccount").SelectedIndex = 1;
+
+            Assert.Equal(3, screen.ImportDataTable.DefaultView.Count);
+        }
+
+        [Fact]
         public void CtrlE_OpensTheCsvSaveDialogLikeItsButton()
         {
             ImportOtpCsv();
