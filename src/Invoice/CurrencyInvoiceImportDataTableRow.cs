@@ -55,7 +55,6 @@ namespace Converter.Invoice
                     return 1;
                 }
             }
-            set { CurrencyUnit = value; }
         }
     }
 }
