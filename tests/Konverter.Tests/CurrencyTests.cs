@@ -265,12 +265,13 @@ namespace Converter.Tests
             Start(AccountingSoftwareType.WUJEGYKE);
             Open();
             Read(new[] { "EUR|EUR", "HUF|HUF" }, Nav(Sz("W-1", "EUR", "", Tax, "", Jan10, Jan10, "27", 100m, 27m),
-                Sz("W-2", "EUR", "", "", EuVat, new DateTime(2018, 12, 5), new DateTime(2019, 1, 25), null, 200m, 0m),
+                Sz("W-2", "EUR", "", "", EuVat, new DateTime(2019, 1, 3), Jan10, null, 200m, 0m),
                 Sz("W-3", "", "", "", EuVat, Jan15, Jan15, null, 500m, 0m)));
             Run(() => TakeOver());
 
             Assert.Equal(new[] { "X", "E", "E" }, Column(GlobalStrings.CURRENCY_INVOICE_TYPE_COLUMN_NAME));
-            Assert.Equal(new[] { "320.50", "321.00", "1.00" }, Column(GlobalStrings.EXCHANGE_RATE_COLUMN_NAME, "0.00"));
+            // W-2 (E) is issued before the 15th of the next month, so it takes the issue day's rate.
+            Assert.Equal(new[] { "320.50", "320.50", "1.00" }, Column(GlobalStrings.EXCHANGE_RATE_COLUMN_NAME, "0.00"));
             answers["Mentés?"] = new Queue<DialogResult>(new[] { DialogResult.No });
             work = f => Later(f, () =>
             {
@@ -281,7 +282,7 @@ namespace Converter.Tests
             });
             Run(() => screen.BtnExport.PerformClick());
 
-            Assert.Equal(new[] { "1950011|W-1|EUR|320.50|40704", "1950012|W-2|EUR|321.00|64200", "1950013|W-3|HUF|1.00|500" },
+            Assert.Equal(new[] { "1950011|W-1|EUR|320.50|40704", "1950012|W-2|EUR|320.50|64100", "1950013|W-3|HUF|1.00|500" },
                 Dbf("FELKULK", "SZAMLA", "AZON", "PENZNEM", "ARFOLYAM", "VEGOFT"));
             Dbf("FELNF", "NAPLO");
             Assert.Equal("NAPLO C1, SORSZAM C5, BIZEV C2, HONAP C2, BIZDAT C2, BIZSZAM C20, SZOVEG C40, TELJDAT D8, NFVSZ C6", layout);
