@@ -248,6 +248,7 @@ namespace Converter.Invoice
         public string NetRevenueFromDomesticSales18PctLA { get; set; }
         public string NetRevenueFromDomesticSales5PctLA { get; set; }
         public string NetRevenueFromDomesticSales0PctLA { get; set; }
+        public string NetRevenueFromDomesticSalesLA { get; set; }
         public string NetRevenueFromEUSalesLA { get; set; }
         public string NetRevenueFromEUServiceDeliveryLA { get; set; }
         public string NetRevenueFromExportSalesLA { get; set; }
