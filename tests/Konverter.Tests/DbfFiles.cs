@@ -112,6 +112,26 @@ namespace Converter.Tests
             }
         }
 
+        /// <summary>
+        /// The data folder of a company as the accounting programs keep it: customers 00001 Alfa
+        /// Kft. (11111111242) and 00002 Béta Bt. (22222222242), the counters KISZ 1900049 and VEVO
+        /// 00002, and one ledger invoice of number ledgerInvoice with AZON E-2018-9.
+        /// </summary>
+        /// <param name="foxPro">WUJEGYKE's Visual FoxPro tables (CP1250), or else dBASE III (CP852).</param>
+        public static void WriteCompany(string folder, bool foxPro, string ledgerInvoice = "1900049")
+        {
+            Directory.CreateDirectory(folder);
+            int codePage = foxPro ? 1250 : 852;
+            Write(Path.Combine(folder, "vevo.dbf"), foxPro, codePage,
+                new[] { "VSZ C 5", foxPro ? "VSZNEV M" : "VSZNEV C 50", "IRSZAM C 6", "HELYSEG C 40", "UTCA C 25", "KOZTER C 15", "HAZSZAM C 8", "ADOSZAM C 11", "FAX C 12", "EUADOSZ C 17" },
+                new object[] { "00001", "Alfa Kft.", "1111", "Budapest", "Fő", "utca", "1", "11111111242", "", "" },
+                new object[] { "00002", "Béta Bt.", "6720", "Szeged", "Kárász", "utca", "5", "22222222242", "", "" });
+            Write(Path.Combine(folder, "sorszam.dbf"), foxPro, codePage, new[] { "MEZO C 10", "SORSZAM C 7" },
+                new object[] { "KISZ", "1900049" }, new object[] { "VEVO", "00002" });
+            Write(Path.Combine(folder, "kisz.dbf"), foxPro, codePage, new[] { "SZAMLA C 7", "AZON C 20" },
+                new object[] { ledgerInvoice, "E-2018-9" });
+        }
+
         private static byte[] BigEndian(int value)
         {
             return new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };

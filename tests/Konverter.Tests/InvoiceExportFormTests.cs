@@ -25,8 +25,8 @@ namespace Converter.Tests
     /// </summary>
     public class InvoiceExportFormTests : IDisposable
     {
-        private const string Transfer = "Átutalás";
-        private const string Cash = "Készpénz";
+        internal const string Transfer = "Átutalás";
+        internal const string Cash = "Készpénz";
 
         private readonly string drive = Path.Combine(Path.GetTempPath(), "konverter-hufexport-" + Guid.NewGuid().ToString("N"));
         private string folder;
@@ -238,16 +238,7 @@ namespace Converter.Tests
             bool foxPro = type == AccountingSoftwareType.WUJEGYKE;
             Program.globalSettings = new GlobalSettings { AccountingSoftwareType = type, Drive = drive + "/", CodesForInternetCustomers = "99999" };
             folder = Path.Combine(drive, type.ToString(), foxPro ? "0012019" : "001.19");
-            Directory.CreateDirectory(folder);
-            int codePage = foxPro ? 1250 : 852;
-            DbfFiles.Write(Path.Combine(folder, "vevo.dbf"), foxPro, codePage,
-                new[] { "VSZ C 5", foxPro ? "VSZNEV M" : "VSZNEV C 50", "IRSZAM C 6", "HELYSEG C 40", "UTCA C 25", "KOZTER C 15", "HAZSZAM C 8", "ADOSZAM C 11", "FAX C 12", "EUADOSZ C 17" },
-                new object[] { "00001", "Alfa Kft.", "1111", "Budapest", "Fő", "utca", "1", "11111111242", "", "" },
-                new object[] { "00002", "Béta Bt.", "6720", "Szeged", "Kárász", "utca", "5", "22222222242", "", "" });
-            DbfFiles.Write(Path.Combine(folder, "sorszam.dbf"), foxPro, codePage, new[] { "MEZO C 10", "SORSZAM C 7" },
-                new object[] { "KISZ", "1900049" }, new object[] { "VEVO", "00002" });
-            DbfFiles.Write(Path.Combine(folder, "kisz.dbf"), foxPro, codePage, new[] { "SZAMLA C 7", "AZON C 20" },
-                new object[] { ledgerInvoice, "E-2018-9" });
+            DbfFiles.WriteCompany(folder, foxPro, ledgerInvoice);
 
             string xml = Path.Combine(drive, "szamlak.xml");
             File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><szamlak xmlns=\"http://schemas.nav.gov.hu/2013/szamla\">" +
@@ -279,7 +270,7 @@ namespace Converter.Tests
         /// One invoice of the NAV XML; each VAT row is given as rate, net and VAT. A transfer is due
         /// a month after its issue date, cash on the day.
         /// </summary>
-        private static string Invoice(string number, string date, string name, string taxNumber, string methodOfPayment, params int[] vatRows)
+        internal static string Invoice(string number, string date, string name, string taxNumber, string methodOfPayment, params int[] vatRows)
         {
             var rows = Enumerable.Range(0, vatRows.Length / 3).Select(i => new { Rate = vatRows[3 * i], Net = vatRows[3 * i + 1], Vat = vatRows[3 * i + 2] }).ToList();
             string due = methodOfPayment == Cash ? date : DateTime.Parse(date).AddMonths(1).ToString("yyyy-MM-dd");

@@ -42,7 +42,7 @@ namespace Converter.Tests
         const string NavOpt = "<nem_kotelezo><fiz_hatarido>2019-02-10</fiz_hatarido><fiz_mod>Készpénz</fiz_mod><penznem>HUF</penznem></nem_kotelezo>";
         const string Tax = "<adoszam>12345678-2-42</adoszam>";
 
-        static string Nav13(IEnumerable<string> szamlak) =>
+        internal static string Nav13(IEnumerable<string> szamlak) =>
             "<?xml version=\"1.0\" encoding=\"UTF-8\"?><szamlak xmlns=\"http://schemas.nav.gov.hu/2013/szamla\"><export_szla_db>1</export_szla_db>" + string.Concat(szamlak) + "</szamlak>";
 
         static string Afa(string kulcs, string netto, string afa, string brutto) =>
@@ -53,13 +53,13 @@ namespace Converter.Tests
             $"<fejlec><szlasorszam>{no}</szlasorszam><szlatipus>1</szlatipus><szladatum>{date}</szladatum><teljdatum>{date}</teljdatum></fejlec>{opt}" +
             $"<osszesites>{afa ?? Afa("27", tot, vat, gross)}<vegosszeg><nettoarossz>{tot}</nettoarossz><afaertekossz>{vat}</afaertekossz><bruttoarossz>{gross}</bruttoarossz></vegosszeg></osszesites></szamla>";
 
-        static string Online(IEnumerable<string> invoices) =>
+        internal static string Online(IEnumerable<string> invoices) =>
             "<NavOnlineInvoices xmlns=\"http://schemas.nav.gov.hu/OSA/1.0/data\">" + string.Concat(invoices) + "</NavOnlineInvoices>";
 
         static string Rate(string rate, string net, string vat, string gross) =>
             $"<summaryByVatRate><vatRate>{rate}</vatRate><vatRateNetAmount>{net}</vatRateNetAmount><vatRateVatAmount>{vat}</vatRateVatAmount><vatRateGrossAmount>{gross}</vatRateGrossAmount></summaryByVatRate>";
 
-        static string Inv(string no, string date, string pay = "TRANSFER", string rates = null) =>
+        internal static string Inv(string no, string date, string pay = "TRANSFER", string rates = null) =>
             "<NavOnlineInvoice><invoiceHead><supplierInfo><supplierName>Eladó</supplierName></supplierInfo><customerInfo><customerTaxNumber><taxpayerId>12345678</taxpayerId><vatCode>2</vatCode><countyCode>42</countyCode></customerTaxNumber>" +
             "<customerName>Vevő Kft.</customerName><customerAddress><detailedAddress><countryCode>HU</countryCode><postalCode>1111</postalCode><city>Budapest</city><streetName>Fő</streetName><publicPlaceCategory>utca</publicPlaceCategory><number>1</number><floor>3</floor></detailedAddress></customerAddress></customerInfo>" +
             $"<invoiceData><invoiceNumber>{no}</invoiceNumber><invoiceIssueDate>{date}</invoiceIssueDate><invoiceDeliveryDate>{date}</invoiceDeliveryDate><paymentMethod>{pay}</paymentMethod><paymentDate>2019-02-28</paymentDate></invoiceData></invoiceHead>" +
@@ -67,9 +67,9 @@ namespace Converter.Tests
 
         static string Pct(string p) => $"<vatPercentage>{p}</vatPercentage>";
 
-        static string Csv(IEnumerable<string> lines) => "Sorszám;Típus;...\r\n" + string.Join("\r\n", lines) + "\r\n";
+        internal static string Csv(IEnumerable<string> lines) => "Sorszám;Típus;...\r\n" + string.Join("\r\n", lines) + "\r\n";
 
-        static string Line(string no, string date, string rate = "27", string net = "100,5", string vat = "27,1", string gross = "127,6", string cur = "Ft")
+        internal static string Line(string no, string date, string rate = "27", string net = "100,5", string vat = "27,1", string gross = "127,6", string cur = "Ft")
         {
             string[] f = Enumerable.Repeat("", 38).ToArray();
             f[0] = no; f[1] = "SZ"; f[3] = date; f[4] = date; f[5] = "2019-02-10"; f[6] = "Átutalás"; f[9] = cur;
