@@ -70,7 +70,9 @@ namespace Converter.Tests
         {
             Database.UpdateDatabaseToVersion2();
             Database.UpdateDatabaseToVersion3();
-            List<PropertyInfo> properties = typeof(AccountingConstants).GetProperties().ToList();
+            // The rate-less domestic revenue account has no column; its builder is used nowhere.
+            List<PropertyInfo> properties = typeof(AccountingConstants).GetProperties()
+                .Where(property => property.Name != nameof(AccountingConstants.NetRevenueFromDomesticSalesLA)).ToList();
             AccountingConstants written = new AccountingConstants();
             for (int i = 0; i < properties.Count; i++)
             {
