@@ -22,6 +22,14 @@ namespace System.Data.OleDb
         {
             var result = selectCommand.GetOpenSource("Fill").Select(selectCommand.CommandText);
 
+            // The callers look the columns up by name in another case ("Sorszam" for SORSZAM).
+            // Under the hu-HU culture Mono's comparer does not match "Sz" with "SZ", so a new table
+            // takes the invariant culture for its names.
+            if (dataTable.Columns.Count == 0)
+            {
+                dataTable.Locale = Globalization.CultureInfo.InvariantCulture;
+            }
+
             foreach (DataColumn column in result.Columns)
             {
                 if (!dataTable.Columns.Contains(column.ColumnName))

@@ -180,6 +180,7 @@ namespace Converter.Tests
         [InlineData(AccountingSoftwareType.UJEGYSZ, "UJEGYSZ/001.19")]
         public void DataFromAccountingSoftware_TakesTheCountersMarksDuplicatesAndPairsTheCustomers(AccountingSoftwareType type, string folder)
         {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
             ReadLedger(type, folder);
 
             InvoiceExportParameters parameters = Parameters();
