@@ -19,6 +19,13 @@ namespace Converter.Tests
         private readonly Func<Form, DialogResult> answer;
         private readonly Timer timer = new Timer { Interval = 30 };
 
+        static Dialogs()
+        {
+            // Mono's file dialog opens on the Desktop folder; where that is missing, it may stop
+            // on a message box of its own, inside the answering tick, before the file is taken.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         public Dialogs(Func<Form, DialogResult> answer)
         {
             this.answer = answer;

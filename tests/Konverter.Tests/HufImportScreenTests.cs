@@ -51,9 +51,6 @@ namespace Converter.Tests
             Settings.Default.isFirstLaunch = false;
             Settings.Default.isShowChanges = false;
             Directory.CreateDirectory(drive);
-            // Mono's file dialog opens on the Desktop folder; where that is missing, it may stop
-            // on a message box of its own before the chosen file is taken.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public void Dispose()
