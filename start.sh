@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts the program under Mono: builds it if needed, installs the settings database when it
-# is missing, and runs it under xvfb-run where there is no display.
+# is missing, and runs it under the Hungarian locale (made where it is missing), under xvfb-run
+# where there is no display.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -11,7 +12,11 @@ fi
 
 ./install-db.sh
 
-export MONO_IOMAP=all
+# The program is written for a Hungarian Windows: it reads amounts and dates in the hu-HU culture
+# and the CSV imports in the system code page (UTF-8 here).
+locale -a 2>/dev/null | grep -qix 'hu_HU.utf-\?8' || localedef -i hu_HU -f UTF-8 hu_HU.UTF-8
+
+export LC_ALL=hu_HU.UTF-8 MONO_IOMAP=all
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
     exec xvfb-run -a mono Konverter.exe "$@"
