@@ -128,6 +128,53 @@ namespace Converter.Tests
         }
 
         [Fact]
+        public void ConditionsTable_RulesPickedInTheComboCellsAreSavedAsCodesShownAsNamesAndFillTheContraAccounts()
+        {
+            ImportOtpCsv();
+            Database.InsertConditions(new List<Condition> { Rule(GlobalStrings.BANK_ACCOUNT_NUMBER_COLUMN_NAME, "k", "10400000", "t", "8799", "002") });
+            var rules = new[]
+            {
+                new[] { "Bankszámlaszám", "kezdődik", "10400000", "terhelés", "8799" },
+                new[] { "Partner neve", "egyenlő", "OTP BANK", "terhelés", "5391" },
+                new[] { "Közlemény", "tartalmazza", "2019/12", "jóváírás", "311" },
+                new[] { "Közlemény", "kezdődik", "KAMAT", "terhelés", "8721" },
+            };
+            string[] shown = null;
+
+            var saved = Click("btnShowConditionsTableSettingsForm", form =>
+            {
+                if (!(form is ConditionsTableSettingsForm)) return DialogResult.OK;
+                var grid = Find<DataGridView>(form, "dgvConditions");
+                for (int i = 1; i < rules.Length; i++)
+                {
+                    ((BindingList<Condition>)grid.DataSource).Add(new Condition());
+                    for (int c = 0; c < 5; c++) Edit(grid, i, c, rules[i][c]);
+                }
+                return Later(form, "btnSave");
+            });
+            Click("btnShowConditionsTableSettingsForm", form =>
+            {
+                var grid = Find<DataGridView>(form, "dgvConditions");
+                shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(5).Select(c => c.FormattedValue))).ToArray();
+                return DialogResult.Cancel;
+            });
+            var seen = Click("btnShowFillAutomaticallyContraAccountsForm", form =>
+            {
+                if (!(form is FillAutamitcallyContraAccountsForm)) return DialogResult.OK;
+                Find<TextBox>(form, "tbxCompanyId").Text = "001";
+                return Later(form, "btnFill");
+            });
+
+            Assert.Single(saved);
+            Assert.Equal(new[] { "Bankszamlaszam|k|10400000|t|8799", "PartnerNeve|=|OTP BANK|t|5391", "Kozlemeny|t|2019/12|j|311", "Kozlemeny|k|KAMAT|t|8721" }, Database.GetConditions()
+                .Select(c => string.Join("|", c.ColumnName, c.Action, c.Value, c.TransactionType, c.LedgerAccount)));
+            Assert.Equal(rules.Select(r => string.Join("|", r)), shown);
+            Assert.Equal("MessageBoxForm|Kész!|Az automatikus feltöltés kész. Kitöltött ellenszámlák: 3 db", seen[1]);
+            Assert.Equal(new[] { "311", "5391", "8721", "" }, Rows(r => r[GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME]));
+        }
+
+        [Fact]
         public void FillAutomatically_WritesTheFirstMatchingRuleByColumnOperationSignAndCompany()
         {
             ImportOtpCsv();
@@ -301,6 +348,19 @@ namespace Converter.Tests
             foreach (var field in fields)
                 line.Remove(field.Index, field.Value.Length).Insert(field.Index, field.Value);
             return line.ToString();
+        }
+
+        /// <summary>
+        /// Edits a cell as a user does: the grid's editing control gets the item picked or the text
+        /// typed, and the grid ends the edit.
+        /// </summary>
+        private static void Edit(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            if (grid.EditingControl is ComboBox combo) combo.SelectedIndex = combo.FindStringExact(text);
+            else grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
 
         private static Condition Rule(string column, string action, string value, string transactionType, string ledgerAccount, string companyId) =>

@@ -79,6 +79,8 @@ namespace Converter.Bank.View
             this.dgvConditions.Size = new System.Drawing.Size(778, 351);
             this.dgvConditions.TabIndex = 1;
             this.dgvConditions.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DgvConditions_EditingControlShowing);
+            this.dgvConditions.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvConditions_CellValueChanged);
+            this.dgvConditions.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DgvConditions_CellFormatting);
             // 
             // colColumnName
             // 

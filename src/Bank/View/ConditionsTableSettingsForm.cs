@@ -97,6 +97,27 @@ namespace Converter.Bank.View
             }
         }
 
+        /// <summary>
+        /// Mono's combo cell uses neither ValueMember nor DisplayMember: the picked item's shown
+        /// name is turned back into its code when committed, and a code into its name when shown.
+        /// </summary>
+        private void DgvConditions_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && Translate(e.ColumnIndex, dgvConditions[e.ColumnIndex, e.RowIndex].Value, false) is string code)
+            {
+                dgvConditions[e.ColumnIndex, e.RowIndex].Value = code;
+            }
+        }
+
+        private void DgvConditions_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (Translate(e.ColumnIndex, e.Value, true) is string name)
+            {
+                e.Value = name;
+                e.FormattingApplied = true;
+            }
+        }
+
         private void Digits_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Control characters stay allowed so Backspace and similar keys still work.
@@ -189,6 +210,25 @@ namespace Converter.Bank.View
             column.DataSource = items.ToList();
             column.ValueMember = "Key";
             column.DisplayMember = "Value";
+        }
+
+        /// <summary>
+        /// The shown name of a code, or the code of a shown name, in a combo column; otherwise null.
+        /// </summary>
+        private string Translate(int columnIndex, object value, bool toName)
+        {
+            if (dgvConditions.Columns[columnIndex] is DataGridViewComboBoxColumn column)
+            {
+                foreach (KeyValuePair<string, string> item in (List<KeyValuePair<string, string>>)column.DataSource)
+                {
+                    if ((toName ? item.Key : item.Value) == value as string)
+                    {
+                        return toName ? item.Value : item.Key;
+                    }
+                }
+            }
+
+            return null;
         }
 
         private bool IsEmpty(Condition condition)
