@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Converter.Common
@@ -23,6 +24,32 @@ namespace Converter.Common
             System.Reflection.PropertyInfo pi = dgvtype.GetProperty("DoubleBuffered",
           System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             pi.SetValue(dgv, setting, null);
+        }
+
+        /// <summary>
+        /// Mono's grid writes an edited value straight into its row, so a filtered view drops the
+        /// row while the grid still works on it, and the rows that slide up get the same value.
+        /// There the value is held in a row edit until the edit ends, then written once the grid
+        /// has finished; the row then leaves the view. .NET keeps the row by itself.
+        /// </summary>
+        public static void KeepEditedRowInView(this DataGridView dgv)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            dgv.CellBeginEdit += (sender, e) => ((DataRowView)dgv.Rows[e.RowIndex].DataBoundItem).BeginEdit();
+            dgv.CellEndEdit += (sender, e) =>
+            {
+                DataRowView row = (DataRowView)dgv.Rows[e.RowIndex].DataBoundItem;
+                string column = dgv.Columns[e.ColumnIndex].DataPropertyName;
+                object value = row[column];
+
+                // The grid moves the binding position after this, which would end the row edit.
+                row.CancelEdit();
+                dgv.BeginInvoke((Action)(() => row[column] = value));
+            };
         }
     }
 }

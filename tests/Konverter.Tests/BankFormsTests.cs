@@ -26,7 +26,7 @@ namespace Converter.Tests
     {
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "BankFormsTests_" + Guid.NewGuid().ToString("N"));
-        private readonly Form host = new Form();
+        private readonly Form host = new Form { Size = new System.Drawing.Size(1200, 800) };
         private readonly BankImportUserControl screen = new BankImportUserControl("Bank", null);
 
         public BankFormsTests()
@@ -257,14 +257,19 @@ namespace Converter.Tests
         }
 
         [Fact]
-        public void ContraAccountFilter_ShowsTheRowsWithoutLedgerAccount()
+        public void ContraAccountFilter_ShowsTheRowsWithoutLedgerAccount_AndARowGivenOneInTheGridLeavesIt()
         {
             ImportOtpCsv();
             screen.ImportDataTable.Rows[0][GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME] = "311";
 
             Find<ComboBox>(screen, "cmbFilteringContraAccount").SelectedIndex = 1;
+            int shown = screen.ImportDataTable.DefaultView.Count;
+            GridEdit.Type(Find<DataGridView>(screen, "dgvBankImport").Rows[1].Cells[GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME], "5212");
 
-            Assert.Equal(3, screen.ImportDataTable.DefaultView.Count);
+            Assert.Equal(3, shown);
+            Assert.Equal(new[] { "311", "", "5212", "" }, Rows(r => r[GlobalStrings.CONTRA_ACCOUNT_COLUMN_NAME]));
+            Assert.Equal(2, screen.ImportDataTable.DefaultView.Count);
+            Assert.True(host.Visible);
         }
 
         [Fact]

@@ -155,13 +155,17 @@ namespace Converter.Tests
             Assert.Equal(new[] { "D-1,D-2,D-3,D-4,D-5,D-6,D-7,D-8,D-9", "D-8", "D-7", "D-9", "D-3,D-6", "D-4,D-7",
                 "D-1,D-5,D-6,D-7", "D-2", "D-4", "D-8", "D-3", "D-8" }, filtered);
 
-            // A rate that is not a number is refused with a message; a number is taken.
-            screen.CmbFilter.SelectedIndex = 0;
+            // A rate that is not a number is refused with a message; a number is taken, and the row
+            // leaves the "hiányzó árfolyam" view.
+            screen.CmbFilter.SelectedIndex = 11;
             Run(() => Type("D-8", GlobalStrings.EXCHANGE_RATE_COLUMN_NAME, "abc"));
             Assert.StartsWith("Az árfolyam értéke nem megfelelő!", Text(seen.Last()));
             screen.DgvImport.CancelEdit();
-            Type("D-8", GlobalStrings.EXCHANGE_RATE_COLUMN_NAME, "300");
-            Assert.Equal("300", Cell("D-8", GlobalStrings.EXCHANGE_RATE_COLUMN_NAME));
+            Run(() => GridEdit.Type(Row("D-8").Cells[GlobalStrings.EXCHANGE_RATE_COLUMN_NAME], "300"));
+            Assert.Empty(screen.DgvImport.Rows);
+            screen.CmbFilter.SelectedIndex = 0;
+            Assert.Equal(new[] { "320.50", "321.00", "280.25", "281.00", "1.00", "320.50", "320.50", "300.00", "0.00" }, Column(GlobalStrings.EXCHANGE_RATE_COLUMN_NAME, "0.00"));
+            Assert.True(form.Visible);
         }
 
         [Fact]

@@ -160,6 +160,20 @@ namespace Converter.Tests
         }
 
         [Fact]
+        public void Filter_ARowTickedToSkipInTheGridLeavesTheMissingCodeView()
+        {
+            ReadLedger();
+            screen.CmbFilter.SelectedIndex = 1;
+
+            GridEdit.Tick(screen.DgvImport.Rows[1].Cells[GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME], true);
+
+            Assert.Equal(new[] { "E-2019-3", "E-2019-5", "E-2019-6" }, Column(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME));
+            screen.CmbFilter.SelectedIndex = 0;
+            Assert.Equal("---x--x", Skipped());
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
         public void ExportInvoices_SavesTheGridAsCsv()
         {
             Read(NavXml, Write(Invoices()));

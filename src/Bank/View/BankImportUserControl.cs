@@ -76,6 +76,7 @@ namespace Converter.Bank.View
             cmbFilteringContraAccount.SelectedIndex = 0;
 
             dgvBankImport.DoubleBuffered(true);
+            dgvBankImport.KeepEditedRowInView();
 
             Dock = DockStyle.Fill;
         }

@@ -45,6 +45,7 @@ namespace Converter.Invoice.View
             headerLabel.Text = headerText;
             MainForm = mainForm;
             dgvImport.DoubleBuffered(true);
+            dgvImport.KeepEditedRowInView();
             // The read button waits for a file to be chosen.
             btnReadImportFile.Enabled = false;
             Reset();
