@@ -26,6 +26,7 @@ namespace Converter.Tests
     {
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "BankFormsTests_" + Guid.NewGuid().ToString("N"));
+        // Large enough for the grid to show its rows, as the main window does.
         private readonly Form host = new Form { Size = new System.Drawing.Size(1200, 800) };
         private readonly BankImportUserControl screen = new BankImportUserControl("Bank", null);
 
