@@ -106,7 +106,8 @@ namespace Converter.Tests
             {
                 var grid = Find<DataGridView>(form, "dgvConditions");
                 var rules = (BindingList<Condition>)grid.DataSource;
-                loaded = rules.Select(c => c.Value).ToArray();
+                // Under Mono an empty rule at the end stands for the grid's new row.
+                loaded = rules.Where(c => c.Value != null).Select(c => c.Value).ToArray();
                 grid.Rows[0].Cells["colLedgerAccount"].Value = "87211";
                 rules.Add(new Condition { ColumnName = GlobalStrings.PARTNER_NAME_COLUMN_NAME, Action = "=", Value = "OTP BANK", TransactionType = "t", LedgerAccount = "5391", CompanyId = null });
                 rules.Add(new Condition());
@@ -129,7 +130,7 @@ namespace Converter.Tests
         }
 
         [Fact]
-        public void ConditionsTable_RulesPickedInTheComboCellsAreSavedAsCodesShownAsNamesAndFillTheContraAccounts()
+        public void ConditionsTable_RulesEnteredInTheNewRowAreSavedAsCodesShownAsNamesAndFillTheContraAccounts()
         {
             ImportOtpCsv();
             Database.InsertConditions(new List<Condition> { Rule(GlobalStrings.BANK_ACCOUNT_NUMBER_COLUMN_NAME, "k", "10400000", "t", "8799", "002") });
@@ -140,7 +141,10 @@ namespace Converter.Tests
                 new[] { "Közlemény", "tartalmazza", "2019/12", "jóváírás", "311" },
                 new[] { "Közlemény", "kezdődik", "KAMAT", "terhelés", "8721" },
             };
+            // Each rule's cells end with Tab, Enter, or a click on the next cell.
+            var ends = new[] { Keys.Tab, Keys.Enter, Keys.None };
             string[] shown = null;
+            bool open = false;
 
             var saved = Click("btnShowConditionsTableSettingsForm", form =>
             {
@@ -148,15 +152,18 @@ namespace Converter.Tests
                 var grid = Find<DataGridView>(form, "dgvConditions");
                 for (int i = 1; i < rules.Length; i++)
                 {
-                    ((BindingList<Condition>)grid.DataSource).Add(new Condition());
-                    for (int c = 0; c < 5; c++) Edit(grid, i, c, rules[i][c]);
+                    // The new row is the grid's last row.
+                    int row = grid.Rows.Count - 1;
+                    for (int c = 0; c < 5; c++) GridEdit.Type(grid.Rows[row].Cells[c], rules[i][c], ends[i - 1]);
                 }
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                open = form.Visible;
                 return Later(form, "btnSave");
             });
             Click("btnShowConditionsTableSettingsForm", form =>
             {
                 var grid = Find<DataGridView>(form, "dgvConditions");
-                shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                shown = grid.Rows.Cast<DataGridViewRow>().Take(rules.Length)
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(5).Select(c => c.FormattedValue))).ToArray();
                 return DialogResult.Cancel;
             });
@@ -168,6 +175,7 @@ namespace Converter.Tests
             });
 
             Assert.Single(saved);
+            Assert.True(open);
             Assert.Equal(new[] { "Bankszamlaszam|k|10400000|t|8799", "PartnerNeve|=|OTP BANK|t|5391", "Kozlemeny|t|2019/12|j|311", "Kozlemeny|k|KAMAT|t|8721" }, Database.GetConditions()
                 .Select(c => string.Join("|", c.ColumnName, c.Action, c.Value, c.TransactionType, c.LedgerAccount)));
             Assert.Equal(rules.Select(r => string.Join("|", r)), shown);
@@ -354,19 +362,6 @@ namespace Converter.Tests
             foreach (var field in fields)
                 line.Remove(field.Index, field.Value.Length).Insert(field.Index, field.Value);
             return line.ToString();
-        }
-
-        /// <summary>
-        /// Edits a cell as a user does: the grid's editing control gets the item picked or the text
-        /// typed, and the grid ends the edit.
-        /// </summary>
-        private static void Edit(DataGridView grid, int row, int column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            if (grid.EditingControl is ComboBox combo) combo.SelectedIndex = combo.FindStringExact(text);
-            else grid.EditingControl.Text = text;
-            grid.EndEdit();
         }
 
         private static Condition Rule(string column, string action, string value, string transactionType, string ledgerAccount, string companyId) =>

@@ -75,6 +75,15 @@ namespace Converter.Bank.View
             try
             {
                 conditions = new BindingList<Condition>(Database.GetConditions());
+
+                // Mono's grid fails on its own new row of a bound list: there an empty rule at the
+                // end of the list stands for the new row, and saving skips it.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    dgvConditions.AllowUserToAddRows = false;
+                    conditions.Add(new Condition());
+                }
+
                 dgvConditions.DataSource = conditions;
             }
             catch (Exception ex)
@@ -106,6 +115,12 @@ namespace Converter.Bank.View
             if (e.RowIndex >= 0 && Translate(e.ColumnIndex, dgvConditions[e.ColumnIndex, e.RowIndex].Value, false) is string code)
             {
                 dgvConditions[e.ColumnIndex, e.RowIndex].Value = code;
+            }
+
+            // Under Mono a filled last rule is followed by a new empty one, as the grid's new row is.
+            if (!dgvConditions.AllowUserToAddRows && !IsEmpty(conditions[conditions.Count - 1]))
+            {
+                conditions.Add(new Condition());
             }
         }
 
