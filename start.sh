@@ -13,10 +13,11 @@ fi
 ./install-db.sh
 
 # The program is written for a Hungarian Windows: it reads amounts and dates in the hu-HU culture
-# and the CSV imports in the system code page (UTF-8 here).
-locale -a 2>/dev/null | grep -qix 'hu_HU.utf-\?8' || localedef -i hu_HU -f UTF-8 hu_HU.UTF-8
+# and the CSV imports in the system code page, there windows-1250; ISO-8859-2 gives every Hungarian
+# letter the same byte.
+locale -a 2>/dev/null | grep -qix 'hu_HU.iso-\?8859-\?2' || localedef -i hu_HU -f ISO-8859-2 hu_HU.ISO-8859-2
 
-export LC_ALL=hu_HU.UTF-8 MONO_IOMAP=all
+export LC_ALL=hu_HU.ISO-8859-2 MONO_IOMAP=all
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
     exec xvfb-run -a mono Konverter.exe "$@"

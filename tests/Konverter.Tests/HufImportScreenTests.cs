@@ -91,20 +91,22 @@ namespace Converter.Tests
         }
 
         [Fact]
-        public void Read_SzamlazzHuCsv_ShowsTheInvoicesOfThePeriod()
+        public void Read_SzamlazzHuCsv_ShowsTheInvoicesOfThePeriodWithTheirAccents()
         {
-            // The file's amounts are read in the culture of the Hungarian Windows it comes from.
+            // The file comes from a Hungarian Windows: its amounts are read in that culture, and
+            // it is written in that system code page, windows-1250.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
             periodEnd = new DateTime(2019, 1, 31);
             string file = Write(InvoiceImporterTests.Csv(new[]
             {
-                InvoiceImporterTests.Line("A-2", "2019-01-06"), InvoiceImporterTests.Line("A-1", "2019-01-05"),
+                InvoiceImporterTests.Line("A-2", "2019-01-06").Replace("Vevő; Kft.", "Őszi Műhely Kft."), InvoiceImporterTests.Line("A-1", "2019-01-05"),
                 InvoiceImporterTests.Line("A-1", "2019-01-05", rate: "5"), InvoiceImporterTests.Line("A-3", "2019-02-01"),
-            }), Encoding.Default);
+            }), Encoding.GetEncoding(1250));
 
             Read(SzamlazzHu, file);
 
             Assert.Equal(new[] { "A-1", "A-2" }, Column(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME));
+            Assert.Equal(new[] { "Vevő; Kft.", "Őszi Műhely Kft." }, Column(GlobalStrings.COMPANY_NAME_COLUMN_NAME));
             Assert.Equal(new[] { "V-77", "V-77" }, Column(GlobalStrings.TEMP_COLUMN_NAME));
             Assert.DoesNotContain(seen, s => s.StartsWith(nameof(SwitchStandardVersionForm)));
         }
@@ -119,7 +121,7 @@ namespace Converter.Tests
             periodStart = new DateTime(2019, 2, 1);
             string file = Write(menu == NavXml ? InvoiceImporterTests.Nav13(new[] { Sale("E-1", "2019-01-10", "Alfa Kft.", "", Transfer) })
                 : menu == SzamlazzHu ? InvoiceImporterTests.Csv(new[] { InvoiceImporterTests.Line("A-1", "2019-01-05") })
-                : InvoiceImporterTests.Online(new[] { InvoiceImporterTests.Inv("E-1", "2019-01-10") }), Encoding.Default);
+                : InvoiceImporterTests.Online(new[] { InvoiceImporterTests.Inv("E-1", "2019-01-10") }), menu == SzamlazzHu ? Encoding.Default : null);
 
             Read(menu, file);
 
