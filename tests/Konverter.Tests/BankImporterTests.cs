@@ -40,11 +40,11 @@ namespace Converter.Tests
             return Write(string.Join("\r\n", lines) + "\r\n");
         }
 
-        /// <summary>Runs the importer under hu-HU; each row as "date|partner|account|narrative|amount|text".</summary>
-        private static string[] Import(BankImporter importer)
+        /// <summary>Runs the importer under hu-HU or the given culture; each row as "date|partner|account|narrative|amount|text".</summary>
+        private static string[] Import(BankImporter importer, string cultureName = "hu-HU")
         {
             var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(cultureName);
             try
             {
                 importer.ReadImportFile();
@@ -247,11 +247,14 @@ namespace Converter.Tests
             Assert.Equal(new[] { MkbAccountA, MkbAccountB }, importer.GetBankAccountNumbers());
             importer.SelectedBankAccountNumber = MkbAccountB;
 
-            Assert.Equal(new[]
+            var expected = new[]
             {
                 "20190105|MKB Bank||Szamlavezetesi dij|-300|bankköltség",
                 "20190120|Teszt Kft|1177301611111018|Szamla 1|-1501|Szamla 1;Teszt Kft",
-            }, Import(importer));
+            };
+            Assert.Equal(expected, Import(importer));
+            // The same amounts on a machine whose culture writes a decimal point.
+            Assert.Equal(expected, Import(new MkbStmImporter(file, Start, End, Ujegyke) { SelectedBankAccountNumber = MkbAccountB }, "en-US"));
         }
 
         [Fact]

@@ -98,9 +98,9 @@ namespace Converter.Bank.Importers
                 var filler = line.Substring(37, 2);
 
                 // The amount is 13 integer digits plus a 2-digit fraction joined with a comma, so
-                // "0000000001234" and "50" give 1234,50; this parse expects a culture whose
-                // decimal separator is a comma.
-                var value = double.Parse(honi + "," + filler);
+                // "0000000001234" and "50" give 1234,50; it is parsed in the hu-HU culture, whose
+                // decimal separator is a comma, whatever the machine's culture.
+                var value = double.Parse(honi + "," + filler, CultureInfo.GetCultureInfo("hu-HU"));
                 value = ter == "-" ? -value : value;
 
                 // Debits take their date and partner fields from a different part of the record

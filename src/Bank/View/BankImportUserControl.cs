@@ -357,6 +357,8 @@ namespace Converter.Bank.View
             // show up in ImportDataTable.
             ImportDataTable = dt;
             dgvBankImport.DataSource = ImportDataTable;
+            // The new table's view takes the filter that the combo still shows.
+            CmbFilteringContraAccount_SelectedIndexChanged(cmbFilteringContraAccount, EventArgs.Empty);
 
             SetBankImportDataGridView();
         }
