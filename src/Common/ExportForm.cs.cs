@@ -97,7 +97,7 @@ namespace Converter.Common
             {
                 if (exportParameters.InvoiceFromAccountingSoftware.Select(string.Format("{0} = '{1}'", GlobalStrings.SZAMLA_COLUMN_NAME, actNumber)).Length > 0)
                 {
-                    Util.ShowErrorMsgBox(string.Format("A feladás nem végezhető el, mert a {0} - {1}", actNumber, analyticsNumberTo) + " tartományban már lettek rögzítve számlák a könyvelő programban! Módosítsa a kezdő sorszámot!", "Hiba!");
+                    Util.ShowErrorMsgBox(string.Format("A feladás nem végezhető el, mert a {0} - {1}", exportParameters.AnalyticsNumber, analyticsNumberTo - 1) + " tartományban már lettek rögzítve számlák a könyvelő programban! Módosítsa a kezdő sorszámot!", "Hiba!");
 
                     return false;
                 }
@@ -126,9 +126,9 @@ namespace Converter.Common
                 {
                     if (fbd.ShowDialog() == DialogResult.OK)
                     {
-                        // Lowercase hh is the 12-hour clock, so a morning and an evening backup at
-                        // the same hour and minute on the same day get the same name.
-                        string now = DateTime.Now.ToString("yyyyMMdd_hhmmss");
+                        // HH is the 24-hour clock, so a morning and an evening backup get different
+                        // names that sort by time.
+                        string now = DateTime.Now.ToString("yyyyMMdd_HHmmss");
                         string destinationFile = fbd.SelectedPath + "\\" + companyNumber + "_" + now + ".zip";
 
                         Util.Backup(companyDirectory, destinationFile);

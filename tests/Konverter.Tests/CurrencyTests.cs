@@ -208,7 +208,7 @@ namespace Converter.Tests
                 Fill(f, "tbxPayableVatLA=4671");
                 // 1950013 is already in kulkisz, so the range from 1950011 is refused.
                 Click(f, "btnExport");
-                Assert.StartsWith("A feladás nem végezhető el, mert a 1950013 - 1950019 tartományban", Text(seen.Last()));
+                Assert.StartsWith("A feladás nem végezhető el, mert a 1950011 - 1950018 tartományban", Text(seen.Last()));
                 Fill(f, "tbxAnalyticsNumber=1950020");
                 // The old posting files are kept when the user says No.
                 Click(f, "btnExport");

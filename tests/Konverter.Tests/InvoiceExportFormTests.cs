@@ -169,7 +169,7 @@ namespace Converter.Tests
 
             var seen = Export(Answers());
 
-            Assert.Contains(seen, s => s.Contains("1900052 - ") && s.Contains("Módosítsa a kezdő sorszámot!"));
+            Assert.Contains(seen, s => s.Contains("1900050 - 1900053 tartományban") && s.Contains("Módosítsa a kezdő sorszámot!"));
             Assert.Empty(ExportFiles());
         }
 
