@@ -271,7 +271,17 @@ namespace Converter.Tests
             Read(new[] { "EUR|EUR", "HUF|HUF" }, Nav(Sz("W-1", "EUR", "", Tax, "", Jan10, Jan10, "27", 100m, 27m),
                 Sz("W-2", "EUR", "", "", EuVat, new DateTime(2019, 1, 3), Jan10, null, 200m, 0m),
                 Sz("W-3", "", "", "", EuVat, Jan15, Jan15, null, 500m, 0m)));
-            Run(() => TakeOver());
+            // The rates are found on a machine whose culture writes the day first, too.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Run(() => TakeOver());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             Assert.Equal(new[] { "X", "E", "E" }, Column(GlobalStrings.CURRENCY_INVOICE_TYPE_COLUMN_NAME));
             // W-2 (E) is issued before the 15th of the next month, so it takes the issue day's rate.

@@ -59,9 +59,9 @@ namespace Converter.Tests
         static string Rate(string rate, string net, string vat, string gross) =>
             $"<summaryByVatRate><vatRate>{rate}</vatRate><vatRateNetAmount>{net}</vatRateNetAmount><vatRateVatAmount>{vat}</vatRateVatAmount><vatRateGrossAmount>{gross}</vatRateGrossAmount></summaryByVatRate>";
 
-        internal static string Inv(string no, string date, string pay = "TRANSFER", string rates = null) =>
+        internal static string Inv(string no, string date, string pay = "TRANSFER", string rates = null, string address = null) =>
             "<NavOnlineInvoice><invoiceHead><supplierInfo><supplierName>Eladó</supplierName></supplierInfo><customerInfo><customerTaxNumber><taxpayerId>12345678</taxpayerId><vatCode>2</vatCode><countyCode>42</countyCode></customerTaxNumber>" +
-            "<customerName>Vevő Kft.</customerName><customerAddress><detailedAddress><countryCode>HU</countryCode><postalCode>1111</postalCode><city>Budapest</city><streetName>Fő</streetName><publicPlaceCategory>utca</publicPlaceCategory><number>1</number><floor>3</floor></detailedAddress></customerAddress></customerInfo>" +
+            $"<customerName>Vevő Kft.</customerName><customerAddress>{address ?? "<detailedAddress><countryCode>HU</countryCode><postalCode>1111</postalCode><city>Budapest</city><streetName>Fő</streetName><publicPlaceCategory>utca</publicPlaceCategory><number>1</number><floor>3</floor></detailedAddress>"}</customerAddress></customerInfo>" +
             $"<invoiceData><invoiceNumber>{no}</invoiceNumber><invoiceIssueDate>{date}</invoiceIssueDate><invoiceDeliveryDate>{date}</invoiceDeliveryDate><paymentMethod>{pay}</paymentMethod><paymentDate>2019-02-28</paymentDate></invoiceData></invoiceHead>" +
             $"<invoiceLines><line><lineNumber>1</lineNumber></line></invoiceLines><invoiceSummary><summaryNormal>{rates ?? Rate("<vatPercentage>0.27</vatPercentage>", "1000", "270", "1270")}<invoiceNetAmount>1000.4</invoiceNetAmount><invoiceVatAmount>270</invoiceVatAmount></summaryNormal><invoiceGrossAmount>1270.5</invoiceGrossAmount></invoiceSummary></NavOnlineInvoice>";
 
@@ -213,11 +213,15 @@ namespace Converter.Tests
                 Inv("E-2019-10", "2019-01-15", rates: Rate(Pct("0.27"), "100.5", "27.1", "127.6") + Rate(Pct("0.27"), "100.5", "27", "127.5")
                     + Rate(Pct("0.05"), "10", "0.5", "10.5") + Rate(Pct("0.18"), "1", "0.18", "1.18") + Rate("<vatExemption>AAM</vatExemption>", "7", "0", "7")),
                 Inv("E-2019-9", "2019-01-16"), Inv("E-2019-1", "2019-02-01"),
+                Inv("SZ/2019/3", "2019-01-17", address: "<simpleAddress><countryCode>HU</countryCode><postalCode>9021</postalCode><city>Győr</city><additionalAddressDetail>Ürömi út 12.</additionalAddressDetail></simpleAddress>"),
             }));
 
             DataTable t = Run(Create(kind, file, false));
 
-            Assert.Equal(new[] { "E-2019-9", "E-2019-10" }, t.AsEnumerable().Select(x => x.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME)));
+            // A number that does not end in "-" and digits comes first; a simple address gives the street as one text.
+            Assert.Equal(new[] { "SZ/2019/3", "E-2019-9", "E-2019-10" }, t.AsEnumerable().Select(x => x.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME)));
+            Assert.Equal("9021|Győr|Ürömi út 12.||", string.Join("|", new[] { GlobalStrings.ZIP_CODE_COLUMN_NAME, GlobalStrings.CITY_COLUMN_NAME,
+                GlobalStrings.STREET_NAME_COLUMN_NAME, GlobalStrings.STREET_TYPE_COLUMN_NAME, GlobalStrings.FLOOR_COLUMN_NAME }.Select(c => Row(t, "SZ/2019/3")[c])));
             DataRow r = Row(t, "E-2019-10");
             Assert.Equal(202m, r[GlobalStrings.PCT_27_NET_PRICE_COLUMN_NAME]);
             Assert.Equal(54m, r[GlobalStrings.PCT_27_VAT_VALUE_COLUMN_NAME]);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using Converter.Common;
@@ -466,11 +467,11 @@ namespace Converter.Invoice.Controller
         {
             try
             {
-                // The date goes into the filter through the current culture's DateTime.ToString,
-                // and the currency code is placed between quotes unescaped. With no matching row
-                // the method returns 0, and a filter that will not parse is logged and also
-                // returns 0.
-                var rowFilter = "arfdatum = #" + date + "# and penznem Like '" + currencyCode + "'";
+                // The date goes into the filter in the invariant culture, the form the filter
+                // reads, and the currency code is placed between quotes unescaped. With no
+                // matching row the method returns 0, and a filter that will not parse is logged
+                // and also returns 0.
+                var rowFilter = "arfdatum = #" + date.ToString(CultureInfo.InvariantCulture) + "# and penznem Like '" + currencyCode + "'";
                 var rows = exchangeRates.Select(rowFilter);
                 if (rows.Length != 0)
                 {
@@ -492,7 +493,7 @@ namespace Converter.Invoice.Controller
             {
                 // Built the same way as the UJEGYKE lookup, but this source keeps its rate in a
                 // decimal "arfolyam" column instead of the double "veteli1" column.
-                var rowFilter = "arfdatum = #" + date + "# and penznem Like '" + currencyCode + "'";
+                var rowFilter = "arfdatum = #" + date.ToString(CultureInfo.InvariantCulture) + "# and penznem Like '" + currencyCode + "'";
                 var rows = exchangeRates.Select(rowFilter);
                 if (rows.Length != 0)
                 {
@@ -516,14 +517,15 @@ namespace Converter.Invoice.Controller
         }
 
         /// <summary>
-        /// Forces upper case and accepts only the five type letters, in either case. Any other key
-        /// is swallowed.
+        /// Forces upper case and accepts only the five type letters, in either case, and
+        /// Backspace. Any other key is swallowed.
         /// </summary>
         private void CurrencyInvoiceType_Keypress(object sender, KeyPressEventArgs e)
         {
             (sender as TextBox).CharacterCasing = CharacterCasing.Upper;
             // char.Parse throws unless each type constant is exactly one character long.
-            if (e.KeyChar != char.Parse(GlobalStrings.SALES_TO_MEMBER_STATE_INVOICE_TYPE.ToLower()) &&
+            if (e.KeyChar != (char)Keys.Back &&
+                e.KeyChar != char.Parse(GlobalStrings.SALES_TO_MEMBER_STATE_INVOICE_TYPE.ToLower()) &&
                 e.KeyChar != char.Parse(GlobalStrings.SALES_TO_MEMBER_STATE_INVOICE_TYPE) &&
                 e.KeyChar != char.Parse(GlobalStrings.SALES_TO_3RD_COUNTRY_INVOICE_TYPE.ToLower()) &&
                 e.KeyChar != char.Parse(GlobalStrings.SALES_TO_3RD_COUNTRY_INVOICE_TYPE) &&

@@ -676,14 +676,15 @@ namespace Converter.Invoice.Controller
         }
 
         /// <summary>
-        /// Only the three invoice type letters, in either case, get through; every other key is
-        /// marked handled and dropped. Upper casing is set on the editing box so a lower-case key
-        /// is stored as the capital letter.
+        /// Only the three invoice type letters, in either case, and Backspace get through; every
+        /// other key is marked handled and dropped. Upper casing is set on the editing box so a
+        /// lower-case key is stored as the capital letter.
         /// </summary>
         protected void InvoiceType_Keypress(object sender, KeyPressEventArgs e)
         {
             (sender as TextBox).CharacterCasing = CharacterCasing.Upper;
-            if (e.KeyChar != char.Parse(GlobalStrings.NORMAL_INVOICE_TYPE.ToLower()) &&
+            if (e.KeyChar != (char)Keys.Back &&
+                e.KeyChar != char.Parse(GlobalStrings.NORMAL_INVOICE_TYPE.ToLower()) &&
                 e.KeyChar != char.Parse(GlobalStrings.NORMAL_INVOICE_TYPE) &&
                 e.KeyChar != char.Parse(GlobalStrings.ADVANCE_INVOICE_TYPE.ToLower()) &&
                 e.KeyChar != char.Parse(GlobalStrings.ADVANCE_INVOICE_TYPE) &&

@@ -36,7 +36,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             {
                 var row = new CurrencyInvoiceImportDataTableRow(dataRow);
 
-                // Header rows carried in the table are skipped and do not consume a number.
+                // Rows marked to be left out of the posting are skipped and do not consume a number.
                 if (row.IsNotImportColumnName)
                 {
                     continue;

@@ -35,7 +35,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             {
                 var row = new CurrencyInvoiceImportDataTableRow(dataRow);
 
-                // Header rows are skipped without consuming a number.
+                // Rows marked to be left out of the posting are skipped without consuming a number.
                 if (row.IsNotImportColumnName)
                 {
                     continue;

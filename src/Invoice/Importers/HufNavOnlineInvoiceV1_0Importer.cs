@@ -32,7 +32,7 @@ namespace Converter.Invoice.Importers
         /// </summary>
         public override void ReadImportFile()
         {
-            using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             using (XmlReader xmlReader = XmlReader.Create(fileStream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(NavOnlineInvoices));
@@ -65,8 +65,9 @@ namespace Converter.Invoice.Importers
                     importLimit += 1;
                 }
             }
-            // Növekvő sorrendbe rendezzük a számlákat
-            var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.Parse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last()));
+            // Növekvő sorrendbe rendezzük a számlákat; a number whose last dash-separated part is
+            // not an integer sorts as 0, before the others, in file order.
+            var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.TryParse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last(), out int number) ? number : 0);
             // Materialises the sorted rows into a new table, replacing the field. A second Import
             // call would append to this sorted copy.
             importDataTable = orderedDataTable.Any() ? orderedDataTable.CopyToDataTable() : importDataTable.Clone();
@@ -93,17 +94,27 @@ namespace Converter.Invoice.Importers
             invoice.Customer.OtherId = "";
             CustomerInfoType customerInfo = navOnlineInvoice.invoiceHead.customerInfo;
             invoice.Customer.Name = customerInfo.customerName ?? "";
-            // The address must be a detailed address; a simple address makes this cast throw.
-            // Missing parts become empty strings.
-            invoice.Customer.ZipCode = ((DetailedAddressType)customerInfo.customerAddress.Item).postalCode ?? "";
-            invoice.Customer.City = ((DetailedAddressType)customerInfo.customerAddress.Item).city ?? "";
-            invoice.Customer.StreetName = ((DetailedAddressType)customerInfo.customerAddress.Item).streetName ?? "";
-            invoice.Customer.StreetType = ((DetailedAddressType)customerInfo.customerAddress.Item).publicPlaceCategory ?? "";
-            invoice.Customer.StreetNumber = ((DetailedAddressType)customerInfo.customerAddress.Item).number ?? "";
-            invoice.Customer.Building = ((DetailedAddressType)customerInfo.customerAddress.Item).building ?? "";
-            invoice.Customer.StairCase = ((DetailedAddressType)customerInfo.customerAddress.Item).staircase ?? "";
-            invoice.Customer.Floor = ((DetailedAddressType)customerInfo.customerAddress.Item).floor ?? "";
-            invoice.Customer.Door = ((DetailedAddressType)customerInfo.customerAddress.Item).door ?? "";
+            // A simple address gives its postal code, its city and the rest of the address, which
+            // stands as the street name; a detailed address gives every part. Missing parts become
+            // empty strings.
+            if (customerInfo.customerAddress.Item is SimpleAddressType simpleAddress)
+            {
+                invoice.Customer.ZipCode = simpleAddress.postalCode ?? "";
+                invoice.Customer.City = simpleAddress.city ?? "";
+                invoice.Customer.StreetName = simpleAddress.additionalAddressDetail ?? "";
+            }
+            else
+            {
+                invoice.Customer.ZipCode = ((DetailedAddressType)customerInfo.customerAddress.Item).postalCode ?? "";
+                invoice.Customer.City = ((DetailedAddressType)customerInfo.customerAddress.Item).city ?? "";
+                invoice.Customer.StreetName = ((DetailedAddressType)customerInfo.customerAddress.Item).streetName ?? "";
+                invoice.Customer.StreetType = ((DetailedAddressType)customerInfo.customerAddress.Item).publicPlaceCategory ?? "";
+                invoice.Customer.StreetNumber = ((DetailedAddressType)customerInfo.customerAddress.Item).number ?? "";
+                invoice.Customer.Building = ((DetailedAddressType)customerInfo.customerAddress.Item).building ?? "";
+                invoice.Customer.StairCase = ((DetailedAddressType)customerInfo.customerAddress.Item).staircase ?? "";
+                invoice.Customer.Floor = ((DetailedAddressType)customerInfo.customerAddress.Item).floor ?? "";
+                invoice.Customer.Door = ((DetailedAddressType)customerInfo.customerAddress.Item).door ?? "";
+            }
             if (navOnlineInvoice.invoiceHead.customerInfo.customerTaxNumber != null)
             {
                 // Joins the tax number parts with no separators, e.g. "12345678"+"2"+"42" ->

@@ -33,7 +33,7 @@ namespace Converter.Invoice.Importers
         {
             try
             {
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 using (XmlReader xmlReader = XmlReader.Create(fileStream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(typeof(NavOnlineInvoices));
@@ -68,16 +68,16 @@ namespace Converter.Invoice.Importers
                     importLimit += 1;
                 }
             }
-            // Növekvő sorrendbe rendezzük a számlákat
-            var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.Parse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last()));
+            // Növekvő sorrendbe rendezzük a számlákat; a number whose last dash-separated part is
+            // not an integer sorts as 0, before the others, in file order.
+            var orderedDataTable = importDataTable.AsEnumerable().OrderBy(row => Int32.TryParse(row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME).Split('-').Last(), out int number) ? number : 0);
             importDataTable = orderedDataTable.Any() ? orderedDataTable.CopyToDataTable() : importDataTable.Clone();
             return importDataTable;
         }
 
         private Invoice CreateInvoice(InvoiceExchangeType navOnlineInvoice)
         {
-            // The first summary item must be a normal summary and the address a detailed address,
-            // or the casts throw.
+            // The first summary item must be a normal summary, or the casts throw.
             Invoice invoice = new Invoice()
             {
                 InvoiceNumber = navOnlineInvoice.invoiceHead.invoiceData.invoiceNumber,
@@ -93,15 +93,27 @@ namespace Converter.Invoice.Importers
 
             CustomerInfoType customerInfo = navOnlineInvoice.invoiceHead.customerInfo;
             invoice.Customer.Name = customerInfo.customerName ?? "";
-            invoice.Customer.ZipCode = ((DetailedAddressType)customerInfo.customerAddress.Item).postalCode ?? "";
-            invoice.Customer.City = ((DetailedAddressType)customerInfo.customerAddress.Item).city ?? "";
-            invoice.Customer.StreetName = ((DetailedAddressType)customerInfo.customerAddress.Item).streetName ?? "";
-            invoice.Customer.StreetType = ((DetailedAddressType)customerInfo.customerAddress.Item).publicPlaceCategory ?? "";
-            invoice.Customer.StreetNumber = ((DetailedAddressType)customerInfo.customerAddress.Item).number ?? "";
-            invoice.Customer.Building = ((DetailedAddressType)customerInfo.customerAddress.Item).building ?? "";
-            invoice.Customer.StairCase = ((DetailedAddressType)customerInfo.customerAddress.Item).staircase ?? "";
-            invoice.Customer.Floor = ((DetailedAddressType)customerInfo.customerAddress.Item).floor ?? "";
-            invoice.Customer.Door = ((DetailedAddressType)customerInfo.customerAddress.Item).door ?? "";
+            // A simple address gives its postal code, its city and the rest of the address, which
+            // stands as the street name; a detailed address gives every part. Missing parts become
+            // empty strings.
+            if (customerInfo.customerAddress.Item is SimpleAddressType simpleAddress)
+            {
+                invoice.Customer.ZipCode = simpleAddress.postalCode ?? "";
+                invoice.Customer.City = simpleAddress.city ?? "";
+                invoice.Customer.StreetName = simpleAddress.additionalAddressDetail ?? "";
+            }
+            else
+            {
+                invoice.Customer.ZipCode = ((DetailedAddressType)customerInfo.customerAddress.Item).postalCode ?? "";
+                invoice.Customer.City = ((DetailedAddressType)customerInfo.customerAddress.Item).city ?? "";
+                invoice.Customer.StreetName = ((DetailedAddressType)customerInfo.customerAddress.Item).streetName ?? "";
+                invoice.Customer.StreetType = ((DetailedAddressType)customerInfo.customerAddress.Item).publicPlaceCategory ?? "";
+                invoice.Customer.StreetNumber = ((DetailedAddressType)customerInfo.customerAddress.Item).number ?? "";
+                invoice.Customer.Building = ((DetailedAddressType)customerInfo.customerAddress.Item).building ?? "";
+                invoice.Customer.StairCase = ((DetailedAddressType)customerInfo.customerAddress.Item).staircase ?? "";
+                invoice.Customer.Floor = ((DetailedAddressType)customerInfo.customerAddress.Item).floor ?? "";
+                invoice.Customer.Door = ((DetailedAddressType)customerInfo.customerAddress.Item).door ?? "";
+            }
             invoice.Customer.OtherId = "";
             if (navOnlineInvoice.invoiceHead.customerInfo.customerTaxNumber != null)
             {

@@ -22,9 +22,9 @@ namespace Converter.Invoice.Importers
 
         public override void ReadImportFile()
         {
-            // FileMode.Open throws if the file does not exist. The stream is disposed as soon as
-            // deserialization finishes.
-            using (var stream = new FileStream(fileName, FileMode.Open))
+            // FileMode.Open throws if the file does not exist; the file is only read, so a read-only
+            // file is read too. The stream is disposed as soon as deserialization finishes.
+            using (var stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 var serializer = new XmlSerializer(typeof(szamlak_tipus));
                 invoiceData = (szamlak_tipus)serializer.Deserialize(stream);

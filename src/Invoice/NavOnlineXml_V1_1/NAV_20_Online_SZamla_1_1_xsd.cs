@@ -477,6 +477,48 @@ namespace Converter.Invoice.NavOnlineXml_V1_1
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.nav.gov.hu/OSA/1.0/data")]
     public class SimpleAddressType
     {
+
+        private string postalCodeField;
+
+        private string cityField;
+
+        private string additionalAddressDetailField;
+
+        public string postalCode
+        {
+            get
+            {
+                return this.postalCodeField;
+            }
+            set
+            {
+                this.postalCodeField = value;
+            }
+        }
+
+        public string city
+        {
+            get
+            {
+                return this.cityField;
+            }
+            set
+            {
+                this.cityField = value;
+            }
+        }
+
+        public string additionalAddressDetail
+        {
+            get
+            {
+                return this.additionalAddressDetailField;
+            }
+            set
+            {
+                this.additionalAddressDetailField = value;
+            }
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]

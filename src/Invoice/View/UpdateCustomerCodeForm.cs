@@ -141,7 +141,8 @@ namespace Converter.Invoice.View
 
         private void VevonevSzerintSzurtSzamlakDGV_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            // With no invoice in the grid there is no selected row to mark.
+            if (e.KeyCode == Keys.Space && vevonevSzerintSzurtSzamlakDGV.SelectedRows.Count > 0)
             {
                 var kivalasztottSor = vevonevSzerintSzurtSzamlakDGV.SelectedRows[0];
                 var frissitendoSzamla = (bool)kivalasztottSor.Cells["frissitheto_szamla"].Value;
