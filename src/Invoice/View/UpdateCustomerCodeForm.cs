@@ -141,7 +141,7 @@ namespace Converter.Invoice.View
 
         private void VevonevSzerintSzurtSzamlakDGV_KeyDown(object sender, KeyEventArgs e)
         {
-            // With no invoice in the grid there is no selected row to mark.
+            // With no row selected (an empty grid, or the row deselected by Ctrl+click) nothing is marked.
             if (e.KeyCode == Keys.Space && vevonevSzerintSzurtSzamlakDGV.SelectedRows.Count > 0)
             {
                 var kivalasztottSor = vevonevSzerintSzurtSzamlakDGV.SelectedRows[0];
