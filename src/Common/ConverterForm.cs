@@ -413,7 +413,7 @@ namespace Converter.Common
         {
             // Bank import needs both a supported licence tier and a supported accounting program
             // type. The tier check runs first, so at most one message is shown.
-            if (!IsSupportedFeature() || !IsSupportedAccountingSowftware())
+            if (!IsSupportedFeature() || !IsSupportedAccountingSoftware())
                 return;
 
 
@@ -443,7 +443,7 @@ namespace Converter.Common
 
         private void TsmiCurrencyNavXmlImport_Click(object sender, EventArgs e)
         {
-            if (!IsSupportedFeature() || !IsSupportedAccountingSowftware())
+            if (!IsSupportedFeature() || !IsSupportedAccountingSoftware())
                 return;
 
 
@@ -550,7 +550,7 @@ namespace Converter.Common
         /// Megmondja, hogy a program verziója támogatja-e a könyvelő program típusát.
         /// </summary>
         /// <returns>Igaz, ha támogatja a program verziója a könyvelő program típusát.</returns>
-        private bool IsSupportedAccountingSowftware()
+        private bool IsSupportedAccountingSoftware()
         {
             // Only UJEGYSZ is refused, because it cannot take postings. Every other accounting
             // program type passes.

@@ -208,7 +208,7 @@ namespace Converter.Common
                                      GlobalStrings.NET_REVENUE_FROM_EU_SALES_LA_COLUMN_NAME + " = @" + GlobalStrings.NET_REVENUE_FROM_EU_SALES_LA_COLUMN_NAME + ", " +
                                      GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_LA_COLUMN_NAME + " = @" + GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_LA_COLUMN_NAME + ", " +
                                      GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME + " = @" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME + ", " +
-                                     GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME + " = @" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME + ", " +
+                                     GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME + " = @" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME + ", " +
                                      GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_27PCT_LA_COLUMN_NAME + " = @" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_27PCT_LA_COLUMN_NAME + ", " +
                                      GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_18PCT_LA_COLUMN_NAME + " = @" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_18PCT_LA_COLUMN_NAME + ", " +
                                      GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_5PCT_LA_COLUMN_NAME + " = @" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_5PCT_LA_COLUMN_NAME + ", " +
@@ -256,7 +256,7 @@ namespace Converter.Common
                     command.Parameters.AddWithValue("@CsekkArbevetelFokonyviSzama", ac.ChequeRevenueLA);
                     command.Parameters.AddWithValue("@KeszpenzArbevetelFokonyviSzama", ac.CashRevenueLA);
                     command.Parameters.AddWithValue("@HitelkartyaArbevetelFokonyviSzama", ac.CreditCardRevenueLA);
-                    command.Parameters.AddWithValue("@UtanvetArbevetelFokonyviSzama", ac.CashOfDeliverRevenueLA);
+                    command.Parameters.AddWithValue("@UtanvetArbevetelFokonyviSzama", ac.CashOnDeliveryRevenueLA);
                     command.Parameters.AddWithValue("@KompenzacioArbevetelFokonyviSzama", ac.CompensationRevenueLA);
                     command.Parameters.AddWithValue("@EgyebArbevetelFokonyviSzama", ac.OtherRevenueLA);
                     command.Parameters.AddWithValue("@BankkartyaArbevetelFokonyviSzama", ac.BankCardRevenueLA);
@@ -267,7 +267,7 @@ namespace Converter.Common
                     command.Parameters.AddWithValue("@KerekitesNyeresegFokonyviSzama", ac.PositiveRoundingLA);
                     command.Parameters.AddWithValue("@KerekitesVesztesegFokonyviSzama", ac.NegativeRoundingLA);
                     command.Parameters.AddWithValue("@BarionArbevetelFokonyviSzama", ac.BarionRevenueLA);
-                    command.Parameters.AddWithValue("@BarterArbevetelFokonyiSzama", ac.BarterReveneuLA);
+                    command.Parameters.AddWithValue("@BarterArbevetelFokonyiSzama", ac.BarterRevenueLA);
                     // These names are formed as "@" + the column constant, the same way the
                     // placeholders in updateStatement are formed. Renaming a constant therefore
                     // changes the column, the placeholder and the parameter together.
@@ -288,7 +288,7 @@ namespace Converter.Common
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EU_SALES_LA_COLUMN_NAME, ac.NetRevenueFromEUSalesLA);
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_LA_COLUMN_NAME, ac.NetRevenueFromEUServiceDeliveryLA);
                     command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME, ac.NetRevenueFromExportSalesLA);
-                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME, ac.NetRevenueFromExportServiceDeliveryLA);
+                    command.Parameters.AddWithValue("@" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME, ac.NetRevenueFromExportServiceDeliveryLA);
                     command.Parameters.AddWithValue("@" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_27PCT_LA_COLUMN_NAME, ac.AdvancesReceivedFromDomesticSales27PctLA);
                     command.Parameters.AddWithValue("@" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_18PCT_LA_COLUMN_NAME, ac.AdvancesReceivedFromDomesticSales18PctLA);
                     command.Parameters.AddWithValue("@" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_5PCT_LA_COLUMN_NAME, ac.AdvancesReceivedFromDomesticSales5PctLA);
@@ -342,13 +342,13 @@ namespace Converter.Common
             string connectionString = string.Format("Data Source = {0}", fileName);
             string insertStatement = "INSERT INTO Feltetelek (" + GlobalStrings.COLUMN_NAME + ", " +
                                      GlobalStrings.OPERATION_COLUMN_NAME + ", " +
-                                     GlobalStrings.TRANSATION_TYPE_COLUMN_NAME + ", " +
+                                     GlobalStrings.TRANSACTION_TYPE_COLUMN_NAME + ", " +
                                      GlobalStrings.CONDITION_COLUMN_NAME + ", " +
                                      GlobalStrings.LEDGER_ACCOUNT_COLUMN_NAME + ", " + 
                                      GlobalStrings.COMPANY_ID_COLUMN_NAME + ") VALUES " +
                                      "(@" + GlobalStrings.COLUMN_NAME + ", " + 
                                      "@" + GlobalStrings.OPERATION_COLUMN_NAME + ", " + 
-                                     "@" + GlobalStrings.TRANSATION_TYPE_COLUMN_NAME + ", " +
+                                     "@" + GlobalStrings.TRANSACTION_TYPE_COLUMN_NAME + ", " +
                                      "@" + GlobalStrings.CONDITION_COLUMN_NAME + ", " +
                                      "@" + GlobalStrings.LEDGER_ACCOUNT_COLUMN_NAME + ", " +
                                      "@" + GlobalStrings.COMPANY_ID_COLUMN_NAME + ")";
@@ -365,7 +365,7 @@ namespace Converter.Common
                     {
                         command.Parameters.AddWithValue("@" + GlobalStrings.COLUMN_NAME, cond.ColumnName);
                         command.Parameters.AddWithValue("@" + GlobalStrings.OPERATION_COLUMN_NAME, cond.Action);
-                        command.Parameters.AddWithValue("@" + GlobalStrings.TRANSATION_TYPE_COLUMN_NAME, cond.TransactionType);
+                        command.Parameters.AddWithValue("@" + GlobalStrings.TRANSACTION_TYPE_COLUMN_NAME, cond.TransactionType);
                         command.Parameters.AddWithValue("@" + GlobalStrings.CONDITION_COLUMN_NAME, cond.Value);
                         command.Parameters.AddWithValue("@" + GlobalStrings.LEDGER_ACCOUNT_COLUMN_NAME, cond.LedgerAccount);
                         command.Parameters.AddWithValue("@" + GlobalStrings.COMPANY_ID_COLUMN_NAME, cond.CompanyId);
@@ -410,7 +410,7 @@ namespace Converter.Common
                             // example in a database created before that column existed.
                             cond.ColumnName = row[GlobalStrings.COLUMN_NAME].ToString();
                             cond.Action = row[GlobalStrings.OPERATION_COLUMN_NAME].ToString();
-                            cond.TransactionType = row[GlobalStrings.TRANSATION_TYPE_COLUMN_NAME].ToString();
+                            cond.TransactionType = row[GlobalStrings.TRANSACTION_TYPE_COLUMN_NAME].ToString();
                             cond.Value = row[GlobalStrings.CONDITION_COLUMN_NAME].ToString();
                             cond.LedgerAccount = row[GlobalStrings.LEDGER_ACCOUNT_COLUMN_NAME].ToString();
                             cond.CompanyId = row[GlobalStrings.COMPANY_ID_COLUMN_NAME].ToString();
@@ -536,7 +536,7 @@ namespace Converter.Common
                             Condition cond = new Condition();
                             cond.ColumnName = row[GlobalStrings.COLUMN_NAME].ToString();
                             cond.Action = row[GlobalStrings.OPERATION_COLUMN_NAME].ToString();
-                            cond.TransactionType = row[GlobalStrings.TRANSATION_TYPE_COLUMN_NAME].ToString();
+                            cond.TransactionType = row[GlobalStrings.TRANSACTION_TYPE_COLUMN_NAME].ToString();
                             cond.Value = row[GlobalStrings.CONDITION_COLUMN_NAME].ToString();
                             cond.LedgerAccount = row[GlobalStrings.LEDGER_ACCOUNT_COLUMN_NAME].ToString();
 
@@ -624,7 +624,7 @@ namespace Converter.Common
                                                     "[" + GlobalStrings.NET_REVENUE_FROM_EU_SALES_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '931', " +
                                                     "[" + GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '931', " +
                                                     "[" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '941', " +
-                                                    "[" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '941', " +
+                                                    "[" + GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '941', " +
                                                     "[" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_27PCT_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '4531', " +
                                                     "[" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_18PCT_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '4531', " +
                                                     "[" + GlobalStrings.ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_5PCT_LA_COLUMN_NAME + "] NVARCHAR(8) DEFAULT '4531', " +

@@ -18,7 +18,7 @@ namespace Converter.Common
         /// </summary>
         /// <param name="path">Meghajtó, és mappa megadása (C:\path)</param>
         /// <returns>Az Ügyfél adatok DataTable-ben</returns>
-        public static DataTable GetCustomersFromUjegyeke(string path)
+        public static DataTable GetCustomersFromUjegyke(string path)
         {
             // For Jet with dBASE III, Data Source is the folder that holds the .dbf files, and the
             // table name in the SQL is the file name inside it.
@@ -76,7 +76,7 @@ namespace Converter.Common
         {
             // The Ujegysz source uses the same dBASE III layout and table names, so it shares the
             // Ujegyke reader. Changing that reader changes both.
-            return Dbf.GetCustomersFromUjegyeke(path);
+            return Dbf.GetCustomersFromUjegyke(path);
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Converter.Common
         /// </summary>
         /// <param name="path">Meghajtó, és mappa megadása (C:\path)</param>
         /// <returns>Az árfolyam adatok DataTable-ben</returns>
-        public static DataTable GetExchangesRatesFromUjegyke(string path)
+        public static DataTable GetExchangeRatesFromUjegyke(string path)
         {
             // The dBASE source keeps rates in karfoly with kbankkod and veteli1, while the FoxPro
             // source uses arfolyam with different columns. Callers must handle both shapes.
@@ -212,7 +212,7 @@ namespace Converter.Common
         /// </summary>
         /// <param name="path">Meghajtó, és mappa megadása (C:\path)</param>
         /// <returns>Az árfolyam adatok DataTable-ben</returns>
-        public static DataTable GetExchangesRatesFromWujegyke(string path)
+        public static DataTable GetExchangeRatesFromWujegyke(string path)
         {
             // Connection string a felméréshez: Provider=vfpoledb; Data Source=F:\UJEGDAT\UJEGKE
             var connectionString = "Provider=VFPOLEDB; Data Source=" + path;

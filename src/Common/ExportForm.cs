@@ -84,7 +84,7 @@ namespace Converter.Common
             }
         }
 
-        protected bool IsUsableAnalitycsNumberRange(InvoiceExportParameters exportParameters)
+        protected bool IsUsableAnalyticsNumberRange(InvoiceExportParameters exportParameters)
         {
             // The upper bound counts only rows whose not-export flag is false, so rows excluded
             // from export consume no invoice numbers.

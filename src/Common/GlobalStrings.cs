@@ -16,7 +16,7 @@ namespace Converter.Common
         public const string BARION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "BarionArbevetelFokonyviSzama";
         public const string BARTER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "BarterArbevetelFokonyiSzama";
         public const string BILLS_FOR_COLLECTION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "InkasszoArbevetelFokonyviSzama";
-        public const string CASH_OF_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "UtanvetArbevetelFokonyviSzama";
+        public const string CASH_ON_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "UtanvetArbevetelFokonyviSzama";
         public const string CASH_ON_HAND_JOURNAL_COLUMN_NAME = "PenztarNaplo";
         public const string CASH_ON_HAND_LEDGER_ACCOUNT_COLUMN_NAME = "PenztarFokonyviSzama";
         public const string CASH_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "KeszpenzArbevetelFokonyviSzama";
@@ -78,7 +78,7 @@ namespace Converter.Common
         public const string NET_REVENUE_FROM_EXPORT_SALES_COLLECTOR_COLUMN_NAME = "ExportErtekesitesGyujto";
         public const string NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME = "ExportErtekesitesArbevetelFokonyviSzama";
         public const string NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_COLLECTOR_COLUMN_NAME = "ExportSzolgaltatasGyujto";
-        public const string NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME = "ExportSzolgaltatasArbevetelFokonyviSzama";
+        public const string NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME = "ExportSzolgaltatasArbevetelFokonyviSzama";
         public const string PAYABLE_VAT_LA_COLUMN_NAME = "FizetendoAfaFokonyviSzama";
 
         // D. SQL CE table Feltetelek
@@ -87,7 +87,7 @@ namespace Converter.Common
         public const string CONDITION_COLUMN_NAME = "Feltetel";
         public const string LEDGER_ACCOUNT_COLUMN_NAME = "FokonyviSzam";
         public const string OPERATION_COLUMN_NAME = "Muvelet";
-        public const string TRANSATION_TYPE_COLUMN_NAME = "TranzakcioTipus";
+        public const string TRANSACTION_TYPE_COLUMN_NAME = "TranzakcioTipus";
 
         // E. Column names of DataTables read from the accounting program's DBF files
         public const string ADOSZAM_COLUMN_NAME = "adoszam";

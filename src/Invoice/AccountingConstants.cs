@@ -42,7 +42,7 @@ namespace Converter.Invoice
             TransferRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.TRANSFER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             ChequeRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CHEQUE_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CashRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
-            CashOfDeliverRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_OF_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
+            CashOnDeliveryRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_ON_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CreditCardRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CREDIT_CARD_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CompensationRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.COMPENSATION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             OtherRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.OTHER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
@@ -54,7 +54,7 @@ namespace Converter.Invoice
             // Barion and barter codes are loaded only here. The previous-years loader leaves them
             // untouched, so they keep whatever an earlier load set, or null.
             BarionRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.BARION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
-            BarterReveneuLA = d.Field<string>(Converter.Common.GlobalStrings.BARTER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
+            BarterRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.BARTER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
 
             PositiveRoundingLA = d.Field<string>(Converter.Common.GlobalStrings.POSITIVE_ROUNDING_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             NegativeRoundingLA = d.Field<string>(Converter.Common.GlobalStrings.NEGATIVE_ROUNDING_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
@@ -81,7 +81,7 @@ namespace Converter.Invoice
             NetRevenueFromEUSalesLA = d.Field<string>(Converter.Common.GlobalStrings.NET_REVENUE_FROM_EU_SALES_LA_COLUMN_NAME) ?? string.Empty;
             NetRevenueFromEUServiceDeliveryLA = d.Field<string>(Converter.Common.GlobalStrings.NET_REVENUE_FROM_EU_SERVICE_DELIVERY_LA_COLUMN_NAME) ?? string.Empty;
             NetRevenueFromExportSalesLA = d.Field<string>(Converter.Common.GlobalStrings.NET_REVENUE_FROM_EXPORT_SALES_LA_COLUMN_NAME) ?? string.Empty;
-            NetRevenueFromExportServiceDeliveryLA = d.Field<string>(Converter.Common.GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELVIERY_LA_COLUMN_NAME) ?? string.Empty;
+            NetRevenueFromExportServiceDeliveryLA = d.Field<string>(Converter.Common.GlobalStrings.NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME) ?? string.Empty;
             // PayableVatLA is separate from VatLA and the per-rate VAT accounts. Both are read
             // here, and which one a posting uses is decided by the caller.
             PayableVatLA = d.Field<string>(Converter.Common.GlobalStrings.PAYABLE_VAT_LA_COLUMN_NAME) ?? string.Empty;
@@ -111,7 +111,7 @@ namespace Converter.Invoice
         /// payment-method revenue accounts up to voucher, and the rounding accounts. Like the
         /// current-year loader, it needs at least one row and reads only the first.
         /// </summary>
-        public void SetAccountingConstanstFromPreviosYearsDatabase(DataTable dt)
+        public void SetAccountingConstantsFromPreviousYearsDatabase(DataTable dt)
         {
             // Any property this method does not assign keeps its previous value. Reusing an
             // instance that was first loaded for the current year can therefore mix current-year
@@ -141,7 +141,7 @@ namespace Converter.Invoice
             TransferRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.TRANSFER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             ChequeRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CHEQUE_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CashRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
-            CashOfDeliverRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_OF_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
+            CashOnDeliveryRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CASH_ON_DELIVERY_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CreditCardRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.CREDIT_CARD_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             CompensationRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.COMPENSATION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
             OtherRevenueLA = d.Field<string>(Converter.Common.GlobalStrings.OTHER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME) ?? "";
@@ -202,7 +202,7 @@ namespace Converter.Invoice
         public string TransferRevenueLA { get; set; }
         public string ChequeRevenueLA { get; set; }
         public string CashRevenueLA { get; set; }
-        public string CashOfDeliverRevenueLA { get; set; }
+        public string CashOnDeliveryRevenueLA { get; set; }
         public string CreditCardRevenueLA { get; set; }
         public string CompensationRevenueLA { get; set; }
         public string OtherRevenueLA { get; set; }
@@ -212,7 +212,7 @@ namespace Converter.Invoice
         public string SzepCardRevenueLA { get; set; }
         public string VoucherRevenueLA { get; set; }
         public string BarionRevenueLA { get; set; }
-        public string BarterReveneuLA { get; set; }
+        public string BarterRevenueLA { get; set; }
 
 
         /// <summary>

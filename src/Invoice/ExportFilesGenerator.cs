@@ -145,7 +145,7 @@ namespace Converter.Invoice
         {
             // When automatic filling is on, the shared internet customer code gets no customer
             // record of its own.
-            if(exportParameters.IsFillAutomaticalWithInternetCustomerCode && settings.CodesForInternetCustomers == importRow.CustomerCode)
+            if(exportParameters.IsFillAutomaticallyWithInternetCustomerCode && settings.CodesForInternetCustomers == importRow.CustomerCode)
                     return;
 
             if (settings.AccountingSoftwareType == AccountingSoftwareType.UJEGYKE)
@@ -187,7 +187,7 @@ namespace Converter.Invoice
             string fizmod = "2";
 
             if (exportParameters.MethodOfPayments.Count != 0)
-               fizmod = exportParameters.MethodOfPayments[importRow.MethodOfPayMent];
+               fizmod = exportParameters.MethodOfPayments[importRow.MethodOfPayment];
 
             string afagykod1 = "";
             string afagykod2 = "";
@@ -270,7 +270,7 @@ namespace Converter.Invoice
 
 
             // Ez csak akkor kell ha van készpénzes fizetés
-            if (exportParameters.IsExportToCashJournal && exportParameters.MethodOfPayments.Count != 0 && importRow.GrossTotal != 0 && exportParameters.MethodOfPayments[importRow.MethodOfPayMent] == "4")
+            if (exportParameters.IsExportToCashJournal && exportParameters.MethodOfPayments.Count != 0 && importRow.GrossTotal != 0 && exportParameters.MethodOfPayments[importRow.MethodOfPayment] == "4")
             {
                 exportParameters.CashOnHandJournalNumber += 1;
 
@@ -300,7 +300,7 @@ namespace Converter.Invoice
 
 
             // Ez csak akkor kell ha van készpénzes fizetés
-            if(exportParameters.IsExportToCashJournal && exportParameters.MethodOfPayments.Count != 0 && importRow.GrossTotal != 0 && exportParameters.MethodOfPayments[importRow.MethodOfPayMent] == "4")
+            if(exportParameters.IsExportToCashJournal && exportParameters.MethodOfPayments.Count != 0 && importRow.GrossTotal != 0 && exportParameters.MethodOfPayments[importRow.MethodOfPayment] == "4")
             {
                 exportParameters.CashOnHandJournalNumber += 1;
 

@@ -42,7 +42,7 @@ namespace Converter.Invoice
                 // The dictionary lookup throws if the import's payment code has no mapping. It is
                 // only reached when exporting to the cash journal with a non-empty map. Otherwise
                 // the method stays "2" and no cash postings are made.
-                methodOfPayment = exportParameter.MethodOfPayments[importRow.MethodOfPayMent];
+                methodOfPayment = exportParameter.MethodOfPayments[importRow.MethodOfPayment];
             }
 
             // Only a mapped value of "4" is treated as cash. It decides the customer rounding, the
@@ -76,7 +76,7 @@ namespace Converter.Invoice
             if (isCashAccountingEntry && importRow.GrossTotal != 0)
             {
                 CreateCashOnHandAccountingEntryOnCashOnHandJournal();
-                CreateCustomerAccountingEntiryOnCashOnHandJournal();
+                CreateCustomerAccountingEntryOnCashOnHandJournal();
             }
         }
 
@@ -102,7 +102,7 @@ namespace Converter.Invoice
                 // The fixed internet customer name is used only when the option is on and the code
                 // equals the configured internet customer code exactly. Every other customer gets
                 // the company name with a " vevő" suffix.
-                if (exportParameter.IsFillAutomaticalWithInternetCustomerCode
+                if (exportParameter.IsFillAutomaticallyWithInternetCustomerCode
                     && importRow.CustomerCode == Program.globalSettings.CodesForInternetCustomers)
                 {
                     customerName = "Internetes vevő";
@@ -310,7 +310,7 @@ namespace Converter.Invoice
             // This lookup has no count check, so it throws when the payment code is not in the
             // map. Codes not listed in the switch leave the revenue account as the empty string,
             // and that is passed on to the builders.
-            switch (exportParameter.MethodOfPayments[importRow.MethodOfPayMent])
+            switch (exportParameter.MethodOfPayments[importRow.MethodOfPayment])
             {
                 case "1":
                     revenueLedgerAccount = exportParameter.AccountingConstants.BillsForCollectionRevenueLA;
@@ -325,7 +325,7 @@ namespace Converter.Invoice
                     revenueLedgerAccount = exportParameter.AccountingConstants.CashRevenueLA;
                     break;
                 case "5":
-                    revenueLedgerAccount = exportParameter.AccountingConstants.CashOfDeliverRevenueLA;
+                    revenueLedgerAccount = exportParameter.AccountingConstants.CashOnDeliveryRevenueLA;
                     break;
                 case "6":
                     revenueLedgerAccount = exportParameter.AccountingConstants.CreditCardRevenueLA;
@@ -536,7 +536,7 @@ namespace Converter.Invoice
             CreateFelntItemAndAddToList(builder, totalAmount);
         }
 
-        private void CreateCustomerAccountingEntiryOnCashOnHandJournal()
+        private void CreateCustomerAccountingEntryOnCashOnHandJournal()
         {
             // This line is on the opposite side from the cash on hand line, and it flips the same
             // way for negative totals, so the cash journal pair balances.

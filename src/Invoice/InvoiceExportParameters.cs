@@ -34,7 +34,7 @@ namespace Converter.Invoice
             // as strings and do not parse them as numbers.
             VatCollectorNetRevenueFromDomesticSales27Pct = "07";
             VatCollectorNetRevenueFromDomesticSales18Pct = "06";
-            VatCollectorNetReveneuFromDomesticSales5Pct = "05";
+            VatCollectorNetRevenueFromDomesticSales5Pct = "05";
             VatCollectorNetRevenueFromDomesticSales0Pct = "08";
             VatCollectorNetRevenueFromEUSales = "02";
             // Service delivery to the EU and its advances share "92", and export service delivery
@@ -62,7 +62,7 @@ namespace Converter.Invoice
         public string CompanyFolder { get; set; }
         public decimal AnalyticsNumber { get; set; }
         public string CustomerCode { get; set; }
-        public bool IsFillAutomaticalWithInternetCustomerCode { get; set; }
+        public bool IsFillAutomaticallyWithInternetCustomerCode { get; set; }
         public bool IsCashAccounting { get; set; }
         /// <summary>
         /// True by default, so cash invoices are imported unless the caller turns this off.
@@ -90,7 +90,7 @@ namespace Converter.Invoice
         public int ForeignCustomerJournalNumber { get; set; }
         public string VatCollectorNetRevenueFromDomesticSales27Pct { get; set; }
         public string VatCollectorNetRevenueFromDomesticSales18Pct { get; set; }
-        public string VatCollectorNetReveneuFromDomesticSales5Pct { get; set; }
+        public string VatCollectorNetRevenueFromDomesticSales5Pct { get; set; }
         public string VatCollectorNetRevenueFromDomesticSales0Pct { get; set; }
         public string VatCollectorNetRevenueFromEUSales { get; set; }
         public string VatCollectorNetRevenueFromEUServiceDelivery { get; set; }

@@ -43,7 +43,7 @@ namespace Converter.Invoice
 
             InvoiceNumber = row.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME);
 
-            FulfillmentData = row.Field<DateTime>(GlobalStrings.FULFILLMENT_DATE_COLUMN_NAME);
+            FulfillmentDate = row.Field<DateTime>(GlobalStrings.FULFILLMENT_DATE_COLUMN_NAME);
 
             IssueDate = row.Field<DateTime>(GlobalStrings.ISSUE_DATE_COLUMN_NAME);
 
@@ -89,7 +89,7 @@ namespace Converter.Invoice
 
             // This value is used as the key into the payment method mapping, so it must exactly
             // match one of the mapping's keys.
-            MethodOfPayMent = row.Field<string>(GlobalStrings.METHOD_OF_PAYMENT_COLUMN_NAME);
+            MethodOfPayment = row.Field<string>(GlobalStrings.METHOD_OF_PAYMENT_COLUMN_NAME);
 
             Temp = row.Field<string>(GlobalStrings.TEMP_COLUMN_NAME);
 
@@ -134,7 +134,7 @@ namespace Converter.Invoice
 
         public string InvoiceNumber { get; set; }
 
-        public DateTime FulfillmentData { get; set; }
+        public DateTime FulfillmentDate { get; set; }
 
         public DateTime IssueDate { get; set; }
 
@@ -178,7 +178,7 @@ namespace Converter.Invoice
 
         public decimal GrossTotal { get; set; }
 
-        public string MethodOfPayMent { get; set; }
+        public string MethodOfPayment { get; set; }
 
         /// <summary>
         /// The rounding amount is the gross total minus the net plus VAT of every rate. For

@@ -123,7 +123,7 @@ namespace Converter.Tests
             Assert.Equal(1, Database.GetPreviousYearDatabaseVersionNumber(previousYearFile));
             Assert.Equal("E:\\", new GlobalSettings(Database.GetPreviousYearSettings(previousYearFile)).Drive);
             AccountingConstants constants = new AccountingConstants();
-            constants.SetAccountingConstanstFromPreviosYearsDatabase(Database.GetPreviousYearAccountingConstants(previousYearFile));
+            constants.SetAccountingConstantsFromPreviousYearsDatabase(Database.GetPreviousYearAccountingConstants(previousYearFile));
             Assert.Equal("311", constants.CustomerLA);
             Condition condition = Database.GetPreviousYearConditions(previousYearFile).Single();
             Assert.Equal("KAMAT", condition.Value);
@@ -197,12 +197,12 @@ namespace Converter.Tests
         public void UpdateAccountingConstants_OnVersion1_FailsOnTheMissingColumns()
         {
             AccountingConstants constants = new AccountingConstants();
-            constants.SetAccountingConstanstFromPreviosYearsDatabase(Database.GetAccountingConstants());
+            constants.SetAccountingConstantsFromPreviousYearsDatabase(Database.GetAccountingConstants());
             constants.CustomerLA = "3111";
 
             Assert.ThrowsAny<Exception>(() => Database.UpdateAccountingConstants(constants));
 
-            constants.SetAccountingConstanstFromPreviosYearsDatabase(Database.GetAccountingConstants());
+            constants.SetAccountingConstantsFromPreviousYearsDatabase(Database.GetAccountingConstants());
             Assert.Equal("311", constants.CustomerLA);
         }
 

@@ -56,7 +56,7 @@ namespace Converter.Tests
                 new object[] { "00001", "Árvíztűrő Bt", "6720", "Szeged", "Kárász", "utca", "5", "", "", "HU12345678", "" },
                 new object[] { "00002", "Bőr Zrt", "", "", "", "", "", "", "", "", "" });
 
-            var table = Dbf.GetCustomersFromUjegyeke(dir);
+            var table = Dbf.GetCustomersFromUjegyke(dir);
 
             Assert.Equal("vsz vsznev irszam helyseg utca kozter hazszam adoszam fax euadosz", string.Join(" ", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
             Assert.Equal(new[] { "Árvíztűrő Bt", "Bőr Zrt", "Zöld Kft" }, Column(table, "vsznev"));
@@ -97,7 +97,7 @@ namespace Converter.Tests
                 new object[] { "MNB", "EUR", new DateTime(2019, 1, 15), 321.45m },
                 new object[] { "MNB", "USD", null, 280.1m });
 
-            var table = Dbf.GetExchangesRatesFromUjegyke(dir);
+            var table = Dbf.GetExchangeRatesFromUjegyke(dir);
 
             Assert.Equal(321.45, table.Rows[0].Field<double>("veteli1"));
             Assert.Equal(new DateTime(2019, 1, 15), table.Rows[0].Field<DateTime>("arfdatum"));
@@ -146,7 +146,7 @@ namespace Converter.Tests
             WriteFoxPro("arfolyam.dbf", new[] { "PENZNEM C 3", "ARFDATUM D 8", "BANKKOD C 5", "ARFEGYS N 4", "ARFOLYAM N 10.4" },
                 new object[] { "JPY", new DateTime(2019, 1, 15), "MNB", 100m, 254.12m });
 
-            var row = Dbf.GetExchangesRatesFromWujegyke(dir).Rows[0];
+            var row = Dbf.GetExchangeRatesFromWujegyke(dir).Rows[0];
 
             Assert.Equal(254.12m, row.Field<decimal>("arfolyam"));
             Assert.Equal(100m, row.Field<decimal>("arfegys"));

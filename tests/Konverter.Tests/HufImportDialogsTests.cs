@@ -126,13 +126,13 @@ namespace Converter.Tests
             InvoiceExportParameters internet = LedgerParameters();
             ClickFill(internet, "rbtInternetCustomerCode");
             Assert.Equal(new[] { "99999", "99999", "99999", "", "00012" }, Codes(internet.ImportDataTable));
-            Assert.True(internet.IsFillAutomaticalWithInternetCustomerCode);
+            Assert.True(internet.IsFillAutomaticallyWithInternetCustomerCode);
 
             InvoiceExportParameters newCodes = LedgerParameters();
             ClickFill(newCodes, "rbtNewCustomerCodes");
             Assert.Equal(new[] { "00043", "00043", "00044", "", "00012" }, Codes(newCodes.ImportDataTable));
             Assert.Equal("00044", newCodes.CustomerCode);
-            Assert.False(newCodes.IsFillAutomaticalWithInternetCustomerCode);
+            Assert.False(newCodes.IsFillAutomaticallyWithInternetCustomerCode);
         }
 
         [Fact]

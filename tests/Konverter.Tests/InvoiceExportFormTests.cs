@@ -149,7 +149,7 @@ namespace Converter.Tests
             Prepare(AccountingSoftwareType.UJEGYKE);
             // As FillAutomaticallyCustomerCodesForm gives the last invoice the internet customers' code.
             parameters.ImportDataTable.Rows[3][GlobalStrings.CUSTOMER_CODE_COLUMN_NAME] = "99999";
-            parameters.IsFillAutomaticalWithInternetCustomerCode = true;
+            parameters.IsFillAutomaticallyWithInternetCustomerCode = true;
 
             Export(Answers(), form => Find<CheckBox>(form, "cbxIsUniqueCustomerLedgerAccount").Checked = true);
 
@@ -253,7 +253,7 @@ namespace Converter.Tests
 
             DataTable numbers = foxPro ? Dbf.GetNumbersFromWujegyke(folder) : Dbf.GetNumbersFromUjegyke(folder);
             parameters.AnalyticsNumber = decimal.Parse(numbers.Select("mezo = 'KISZ'")[0].Field<string>("Sorszam")) + 1;
-            DataTable customers = foxPro ? Dbf.GetCustomersFromWujegyke(folder) : Dbf.GetCustomersFromUjegyeke(folder);
+            DataTable customers = foxPro ? Dbf.GetCustomersFromWujegyke(folder) : Dbf.GetCustomersFromUjegyke(folder);
             parameters.Customers = customers;
             parameters.InvoiceFromAccountingSoftware = foxPro ? Dbf.GetInvoicesFromWujegyke(folder) : Dbf.GetInvoicesFromUjegyke(folder);
             foreach (DataRow row in parameters.ImportDataTable.Rows)

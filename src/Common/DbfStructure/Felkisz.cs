@@ -21,7 +21,7 @@ namespace Converter.Common.DbfStructure
             this.Vsz = row.CustomerCode;
             this.Vsznev = row.CompanyName;
             this.Azon = row.InvoiceNumber;
-            this.Teljdat = row.FulfillmentData;
+            this.Teljdat = row.FulfillmentDate;
             this.Kibdat = row.IssueDate;
             this.Esedat = row.ExpiryDate;
             this.Afakod1 = row.Pct27VatRate;

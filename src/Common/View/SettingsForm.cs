@@ -240,7 +240,7 @@ namespace Converter.Common.View
             // writes every column, so the current constants are loaded first and then overlaid.
             AccountingConstants accountingConstants = new AccountingConstants();
             accountingConstants.SetAccountingConstantsFromDatabase(Database.GetAccountingConstants());
-            accountingConstants.SetAccountingConstanstFromPreviosYearsDatabase(
+            accountingConstants.SetAccountingConstantsFromPreviousYearsDatabase(
                 Database.GetPreviousYearAccountingConstants(previousYearDatabasePath));
 
             List<Condition> conditions = Database.GetPreviousYearConditions(previousYearDatabasePath);

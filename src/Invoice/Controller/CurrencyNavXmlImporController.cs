@@ -179,7 +179,7 @@ namespace Converter.Invoice.Controller
                 exportParameter.CompanyFolder = GetCompanyFolder(exportParameter.CompanyNumber);
                 // The transfer stops here if the company folder named by the number does not
                 // exist.
-                if (!ExitsCompanyFolder())
+                if (!ExistsCompanyFolder())
                 {
                     return;
                 }
@@ -209,7 +209,7 @@ namespace Converter.Invoice.Controller
                 else
                 {
                     using (var fillCustomerCodesForm = new FillCustomerCodesForm(exportParameter.ImportDataTable,
-                               exportParameter.Customers, isParingWithFaxField, true))
+                               exportParameter.Customers, isPairingWithFaxField, true))
                     {
                         fillCustomerCodesForm.ShowDialog();
                     }
@@ -390,11 +390,11 @@ namespace Converter.Invoice.Controller
             {
                 case AccountingSoftwareType.UJEGYKE:
                     exchangeRates =
-                        Dbf.GetExchangesRatesFromUjegyke(settings.Drive + "\\" + GlobalStrings.UJEGYKE_DIRECTORY_NAME);
+                        Dbf.GetExchangeRatesFromUjegyke(settings.Drive + "\\" + GlobalStrings.UJEGYKE_DIRECTORY_NAME);
                     break;
                 case AccountingSoftwareType.WUJEGYKE:
                     exchangeRates =
-                        Dbf.GetExchangesRatesFromWujegyke(settings.Drive + "\\" + GlobalStrings.WUJEGYKE_DIRECTORY_NAME);
+                        Dbf.GetExchangeRatesFromWujegyke(settings.Drive + "\\" + GlobalStrings.WUJEGYKE_DIRECTORY_NAME);
                     break;
                 default:
                     throw new Exception($"Nem kezelt program típus: {softwareType}");

@@ -26,7 +26,7 @@ namespace Converter.Invoice.Controller
 
         protected string fileFilter;
 
-        protected bool isParingWithFaxField;
+        protected bool isPairingWithFaxField;
 
         protected InvoiceImporter importer;
 
@@ -40,11 +40,11 @@ namespace Converter.Invoice.Controller
         /// Both the control and the file filter are required; the filter text is passed straight to
         /// the open file dialog.
         /// </summary>
-        public InvoiceImportController(InvoiceImportUserControl userControl, string fileFilter, bool isParingWithFaxField)
+        public InvoiceImportController(InvoiceImportUserControl userControl, string fileFilter, bool isPairingWithFaxField)
         {
             this.userControl = userControl ?? throw new ArgumentNullException("userControl");
             this.fileFilter = fileFilter ?? throw new ArgumentNullException("fileFilter");
-            this.isParingWithFaxField = isParingWithFaxField;
+            this.isPairingWithFaxField = isPairingWithFaxField;
             // The global settings decide the drive and accounting software type used for every
             // ledger path below.
             settings = Program.globalSettings;
@@ -190,16 +190,16 @@ namespace Converter.Invoice.Controller
                 exportParameter.CompanyNumber = userControl.TbxCompanyNumber.Text;
                 exportParameter.CompanyFolder = GetCompanyFolder(exportParameter.CompanyNumber);
 
-                if (!ExitsCompanyFolder()) return;
+                if (!ExistsCompanyFolder()) return;
 
-                AccountingSoftwareType sofwareType = settings.AccountingSoftwareType;
+                AccountingSoftwareType softwareType = settings.AccountingSoftwareType;
 
-                DataTable numbers = GetNumbers(sofwareType);
+                DataTable numbers = GetNumbers(softwareType);
 
                 SetAnalyticsNumber(numbers);
-                SetCustomers(sofwareType);
+                SetCustomers(softwareType);
                 SetCustomerCode(numbers);
-                SetInvoices(sofwareType);
+                SetInvoices(softwareType);
                 CheckInvoiceDuplication(exportParameter.InvoiceFromAccountingSoftware);
 
                 // With no customers there is nothing to pair with, so the customer code form is
@@ -214,7 +214,7 @@ namespace Converter.Invoice.Controller
                 else
                 {
                     using (FillCustomerCodesForm frm = new FillCustomerCodesForm(exportParameter.ImportDataTable
-                        , exportParameter.Customers, isParingWithFaxField, false))
+                        , exportParameter.Customers, isPairingWithFaxField, false))
                     {
                         frm.ShowDialog();
                     }
@@ -308,7 +308,7 @@ namespace Converter.Invoice.Controller
             return companyFolder;
         }
 
-        protected bool ExitsCompanyFolder()
+        protected bool ExistsCompanyFolder()
         {
             if (!Directory.Exists(exportParameter.CompanyFolder))
             {
@@ -379,7 +379,7 @@ namespace Converter.Invoice.Controller
             {
                 case AccountingSoftwareType.UJEGYKE:
                     {
-                        exportParameter.Customers = Dbf.GetCustomersFromUjegyeke(exportParameter.CompanyFolder);
+                        exportParameter.Customers = Dbf.GetCustomersFromUjegyke(exportParameter.CompanyFolder);
                         break;
                     }
                 case AccountingSoftwareType.WUJEGYKE:
@@ -725,7 +725,7 @@ namespace Converter.Invoice.Controller
             // for export but are not shown.
             SetDataGridViewColumnsVisibility(false);
             SetDataGridViewColumnsHeaderText();
-            SetDataGridViewColumnsAligment();
+            SetDataGridViewColumnsAlignment();
 
             foreach (DataGridViewColumn item in columns)
             {
@@ -823,7 +823,7 @@ namespace Converter.Invoice.Controller
             columns[GlobalStrings.ISSUE_DATE_COLUMN_NAME].HeaderText = GlobalStrings.ISSUE_DATE_COLUMN_HEADER_TEXT;
         }
 
-        private void SetDataGridViewColumnsAligment()
+        private void SetDataGridViewColumnsAlignment()
         {
             DataGridViewColumnCollection columns = userControl.DgvImport.Columns;
 

@@ -75,7 +75,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
         {
             // Rows with the internet-customer code get no customer record when the automatic fill
             // option is on.
-            if (exportParameters.IsFillAutomaticalWithInternetCustomerCode &&
+            if (exportParameters.IsFillAutomaticallyWithInternetCustomerCode &&
                 settings.CodesForInternetCustomers == row.CustomerCode)
             {
                 return;
@@ -95,7 +95,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             // unmapped method throws KeyNotFoundException.
             if (exportParameters.MethodOfPayments.Count != 0)
             {
-                paymentType = exportParameters.MethodOfPayments[row.MethodOfPayMent];
+                paymentType = exportParameters.MethodOfPayments[row.MethodOfPayment];
             }
             var exportVatValue1 = string.Empty;
             var exportVatValue2 = string.Empty;
@@ -107,7 +107,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             {
                 exportVatValue1 = row.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales27Pct : string.Empty;
                 exportVatValue2 = row.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales18Pct : string.Empty;
-                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetReveneuFromDomesticSales5Pct : string.Empty;
+                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales5Pct : string.Empty;
                 exportVatValue4 = row.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales0Pct : string.Empty;
             }
 

@@ -74,7 +74,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
         {
             // No customer record is written for the internet-customer code when automatic fill is
             // on.
-            if (exportParameters.IsFillAutomaticalWithInternetCustomerCode &&
+            if (exportParameters.IsFillAutomaticallyWithInternetCustomerCode &&
                 settings.CodesForInternetCustomers == row.CustomerCode)
             {
                 return;
@@ -93,7 +93,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             // KeyNotFoundException.
             if (exportParameters.MethodOfPayments.Count != 0)
             {
-                paymentType = exportParameters.MethodOfPayments[row.MethodOfPayMent];
+                paymentType = exportParameters.MethodOfPayments[row.MethodOfPayment];
             }
             var exportVatValue1 = string.Empty;
             var exportVatValue2 = string.Empty;
@@ -105,7 +105,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             {
                 exportVatValue1 = row.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales27Pct : string.Empty;
                 exportVatValue2 = row.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales18Pct : string.Empty;
-                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetReveneuFromDomesticSales5Pct : string.Empty;
+                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales5Pct : string.Empty;
                 exportVatValue4 = row.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales0Pct : string.Empty;
             }
 

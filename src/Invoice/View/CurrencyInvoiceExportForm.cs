@@ -211,7 +211,7 @@ namespace Converter.Invoice.View {
             tbxAdvancesReceivedFromDomesticSales18PctVC.Text = parameters.VatCollectorAdvancesReceivedFromDomesticSales18Pct;
             tbxNetRevenueFromDomesticSales18PctCollector.Text = ac.NetRevenueFromDomesticSales18PctCollector;
             tbxNetRevenueFromDomesticSales5PctLA.Text = ac.NetRevenueFromDomesticSales5PctLA;
-            tbxNetRevenueFromDomesticSales5PctVC.Text = parameters.VatCollectorNetReveneuFromDomesticSales5Pct;
+            tbxNetRevenueFromDomesticSales5PctVC.Text = parameters.VatCollectorNetRevenueFromDomesticSales5Pct;
             tbxAdvancesReceivedFromDomesticSales5PctLA.Text = ac.AdvancesReceivedFromDomesticSales5PctLA;
             tbxAdvancesReceivedFromDomesticSales5PctVC.Text = parameters.VatCollectorAdvancesReceivedFromDomesticSales5Pct;
             tbxNetRevenueFromDomesticSales5PctCollector.Text = ac.NetRevenueFromDomesticSales5PctCollector;
@@ -242,7 +242,7 @@ namespace Converter.Invoice.View {
             try {
                 if (ValidateTextBoxes()) return;
                 InitializesExportParameter();
-                if (!IsUsableAnalitycsNumberRange(parameters)) return;
+                if (!IsUsableAnalyticsNumberRange(parameters)) return;
                 if (!DeleteExportFiles(parameters.CompanyFolder)) return;
                 if (!CreateBackup(parameters.CompanyNumber, parameters.CompanyFolder)) return;
                 // Disabling the panel also disables the buttons, so neither a second click nor
@@ -304,7 +304,7 @@ namespace Converter.Invoice.View {
             parameters.VatCollectorAdvancesReceivedFromDomesticSales18Pct = tbxAdvancesReceivedFromDomesticSales18PctVC.Text;
             accountingConstants.NetRevenueFromDomesticSales18PctCollector = tbxNetRevenueFromDomesticSales18PctCollector.Text;
             accountingConstants.NetRevenueFromDomesticSales5PctLA = tbxNetRevenueFromDomesticSales5PctLA.Text;
-            parameters.VatCollectorNetReveneuFromDomesticSales5Pct = tbxNetRevenueFromDomesticSales5PctVC.Text;
+            parameters.VatCollectorNetRevenueFromDomesticSales5Pct = tbxNetRevenueFromDomesticSales5PctVC.Text;
             accountingConstants.AdvancesReceivedFromDomesticSales5PctLA = tbxAdvancesReceivedFromDomesticSales5PctLA.Text;
             parameters.VatCollectorAdvancesReceivedFromDomesticSales5Pct = tbxAdvancesReceivedFromDomesticSales5PctVC.Text;
             accountingConstants.NetRevenueFromDomesticSales5PctCollector = tbxNetRevenueFromDomesticSales5PctCollector.Text;

@@ -122,7 +122,7 @@ namespace Converter.Invoice.View
             {
                 row[GlobalStrings.CUSTOMER_CODE_COLUMN_NAME] = internetCustomerCode;
             }
-            exportParameter.IsFillAutomaticalWithInternetCustomerCode = true;
+            exportParameter.IsFillAutomaticallyWithInternetCustomerCode = true;
         }
 
         /// <summary>

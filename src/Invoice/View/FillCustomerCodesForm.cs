@@ -19,7 +19,7 @@ namespace Converter.Invoice.View
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private readonly DataTable importDataTable;
         private readonly DataTable customers;
-        private readonly bool isParingWithFaxField;
+        private readonly bool isPairingWithFaxField;
         private readonly bool isCurrency;
 
         #endregion
@@ -27,16 +27,16 @@ namespace Converter.Invoice.View
         #region Constructors
 
         /// <summary>
-        /// With isParingWithFaxField the rows are paired by the billing program's customer id (the
+        /// With isPairingWithFaxField the rows are paired by the billing program's customer id (the
         /// TEMP column), which earlier exports wrote into the ledger's fax field; otherwise by the
         /// tax number. In currency mode rows left unpaired are also tried by the EU VAT number.
         /// </summary>
-        public FillCustomerCodesForm(DataTable importDataTable, DataTable customers, bool isParingWithFaxField, bool isCurrency)
+        public FillCustomerCodesForm(DataTable importDataTable, DataTable customers, bool isPairingWithFaxField, bool isCurrency)
         {
             InitializeComponent();
             this.importDataTable = importDataTable ?? throw new ArgumentNullException(nameof(importDataTable));
             this.customers = customers ?? throw new ArgumentNullException(nameof(customers));
-            this.isParingWithFaxField = isParingWithFaxField;
+            this.isPairingWithFaxField = isPairingWithFaxField;
             this.isCurrency = isCurrency;
         }
 
@@ -94,10 +94,10 @@ namespace Converter.Invoice.View
                     continue;
                 }
 
-                string identifier = isParingWithFaxField
+                string identifier = isPairingWithFaxField
                     ? row[GlobalStrings.TEMP_COLUMN_NAME].ToString()
                     : row[GlobalStrings.TAX_NUMBER_COLUMN_NAME].ToString();
-                DataRow customer = FindCustomer(isParingWithFaxField ? customersByFax : customersByTaxNumber, identifier);
+                DataRow customer = FindCustomer(isPairingWithFaxField ? customersByFax : customersByTaxNumber, identifier);
 
                 // Foreign customers have no Hungarian tax number, only an EU VAT number.
                 if (customer == null && isCurrency)

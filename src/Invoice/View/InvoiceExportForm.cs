@@ -175,7 +175,7 @@ namespace Converter.Invoice.View {
             tbxTransferRevenueLA.Text = ac.TransferRevenueLA;
             tbxChequeRevenueLA.Text = ac.ChequeRevenueLA;
             tbxCashRevenueLA.Text = ac.CashRevenueLA;
-            tbxCashOfDeliverRevenueLA.Text = ac.CashOfDeliverRevenueLA;
+            tbxCashOfDeliverRevenueLA.Text = ac.CashOnDeliveryRevenueLA;
             tbxCreditCardRevenueLA.Text = ac.CreditCardRevenueLA;
             tbxCompensationRevenueLA.Text = ac.CompensationRevenueLA;
             tbxOtherRevenueLA.Text = ac.OtherRevenueLA;
@@ -205,7 +205,7 @@ namespace Converter.Invoice.View {
             try {
                 if (ValidateTextBoxes()) return;
                 InitializesExportParameter();
-                if (!IsUsableAnalitycsNumberRange(parameters)) return;
+                if (!IsUsableAnalyticsNumberRange(parameters)) return;
                 if (!DeleteExportFiles(parameters.CompanyFolder)) return;
                 if (!CreateBackup(parameters.CompanyNumber, parameters.CompanyFolder)) return;
                 // Disabling the panel also disables the buttons, so neither a second click nor
@@ -276,7 +276,7 @@ namespace Converter.Invoice.View {
             accountingConstants.TransferRevenueLA = tbxTransferRevenueLA.Text;
             accountingConstants.ChequeRevenueLA = tbxChequeRevenueLA.Text;
             accountingConstants.CashRevenueLA = tbxCashRevenueLA.Text;
-            accountingConstants.CashOfDeliverRevenueLA = tbxCashOfDeliverRevenueLA.Text;
+            accountingConstants.CashOnDeliveryRevenueLA = tbxCashOfDeliverRevenueLA.Text;
             accountingConstants.CreditCardRevenueLA = tbxCreditCardRevenueLA.Text;
             accountingConstants.CompensationRevenueLA = tbxCompensationRevenueLA.Text;
             accountingConstants.OtherRevenueLA = tbxOtherRevenueLA.Text;

@@ -22,7 +22,7 @@ namespace Converter.Common.DbfStructure.Ujegyke
             this.Vsz = row.CustomerCode;
             this.Vsznev = row.CompanyName;
             this.Azon = row.InvoiceNumber;
-            this.Teljdat = row.FulfillmentData;
+            this.Teljdat = row.FulfillmentDate;
             this.Kibdat = row.IssueDate;
             this.Esedat = row.ExpiryDate;
             this.Penznem = row.Currency;

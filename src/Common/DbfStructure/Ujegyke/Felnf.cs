@@ -21,7 +21,7 @@ namespace Converter.Common.DbfStructure.Ujegyke
             this.Honap = row.IssueDate.ToString("MM");
             this.Bizdat = row.IssueDate.ToString("dd");
             this.Szoveg = row.CompanyName;
-            this.Teljdat = row.FulfillmentData;
+            this.Teljdat = row.FulfillmentDate;
             this.Nfvsz = row.CustomerCode;
         }
 

@@ -14,7 +14,7 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? string.Empty : this.exportParameter.VatCollectorNetReveneuFromDomesticSales5Pct;
+            felntItem.Afagykod = this.exportParameter.IsCashAccounting ? string.Empty : this.exportParameter.VatCollectorNetRevenueFromDomesticSales5Pct;
         }
 
         public override void BuildAfagykod(string vatCollector)

@@ -12,7 +12,7 @@ namespace Converter.Common.FelntItemBuilders.CurrencyExportFelntItemBuilder
 
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = exportParameter.IsCashAccounting ? string.Empty : exportParameter.VatCollectorNetReveneuFromDomesticSales5Pct;
+            felntItem.Afagykod = exportParameter.IsCashAccounting ? string.Empty : exportParameter.VatCollectorNetRevenueFromDomesticSales5Pct;
         }
 
         public override void BuildAfagykod(string vatCollector)
