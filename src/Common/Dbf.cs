@@ -54,12 +54,12 @@ namespace Converter.Common
             // mivel használ valami furcsa és szempontomból érdektelen szintaxist a végén,
             // ami memó mezőnél nem értelmes és más egyéb hibalehetőséget is hordoz magában foglalás szempontjából
 
-            foreach (DataRow uzemekRow in dataTable.Rows)
+            foreach (DataRow customerRow in dataTable.Rows)
             {
                 // ToString on a DBNull cell gives an empty string, so after this loop a null name
                 // becomes "" rather than DBNull. Only trailing characters are removed; leading
                 // blanks stay.
-                uzemekRow["vsznev"] = uzemekRow["vsznev"].ToString().TrimEnd();
+                customerRow["vsznev"] = customerRow["vsznev"].ToString().TrimEnd();
             }
 
             // Rows are edited in place and not accepted, so each changed row is left in the

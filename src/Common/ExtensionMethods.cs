@@ -10,12 +10,12 @@ namespace Converter.Common
         /// Sets the non-public DoubleBuffered property through reflection to cut down flicker when
         /// the panel repaints.
         /// </summary>
-        public static void DoubleBuffered(this TableLayoutPanel dgv, bool setting)
+        public static void DoubleBuffered(this TableLayoutPanel panel, bool setting)
         {
-            Type dgvtype = dgv.GetType();
-            System.Reflection.PropertyInfo pi = dgvtype.GetProperty("DoubleBuffered",
+            Type panelType = panel.GetType();
+            System.Reflection.PropertyInfo pi = panelType.GetProperty("DoubleBuffered",
           System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            pi.SetValue(dgv, setting, null);
+            pi.SetValue(panel, setting, null);
         }
 
         public static void DoubleBuffered(this DataGridView dgv, bool setting)

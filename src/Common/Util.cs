@@ -43,9 +43,9 @@ namespace Converter.Common
 
         public static string GetPreviousYearWorkFolderPath()
         {
-            string AppData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            int IntYear = int.Parse(Program.YEAR) - 1;
-            return Path.Combine(AppData, "ElviTo", string.Format("Konverter{0}", IntYear));
+            string appData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            int previousYear = int.Parse(Program.YEAR) - 1;
+            return Path.Combine(appData, "ElviTo", string.Format("Konverter{0}", previousYear));
         }
 
         public static string CreateFsDatPath()
@@ -224,13 +224,13 @@ namespace Converter.Common
 
         public static string AddingZerosFromLeftToCustomerCode(decimal customerCode)
         {
-            string temp = customerCode.ToString();
-            decimal lengthOfTemp = 5 - (temp).Length;
-            while (lengthOfTemp-- > 0)
+            string code = customerCode.ToString();
+            decimal missingZeros = 5 - code.Length;
+            while (missingZeros-- > 0)
             {
-                temp = "0" + temp;
+                code = "0" + code;
             }
-            return temp;
+            return code;
         }
 
         public static decimal Rounding(decimal amount)

@@ -46,7 +46,7 @@ namespace Converter.Invoice
 
                 // Rows flagged as not to export are skipped completely: they produce no records
                 // and do not use up an analytics number.
-                if (!importRow.IsNotImportColumnName)
+                if (!importRow.IsNotExport)
                 {
                     // The four generators are called in this order for each row, so they all share
                     // the same analyticsNumber. The increment must stay after all of them,

@@ -15,7 +15,7 @@ namespace Converter.Invoice
             // Field<T> throws InvalidCastException when a value-type column such as bool, DateTime
             // or decimal holds DBNull. Those columns must always be filled. String columns simply
             // come back as null when empty.
-            IsNotImportColumnName = row.Field<bool>(GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME);
+            IsNotExport = row.Field<bool>(GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME);
 
             CustomerCode = row.Field<string>(GlobalStrings.CUSTOMER_CODE_COLUMN_NAME);
 
@@ -106,7 +106,7 @@ namespace Converter.Invoice
             Currency = row.Field<string>(GlobalStrings.CURRENCY_COLUMN_NAME);
         }
 
-        public bool IsNotImportColumnName { get; set; }
+        public bool IsNotExport { get; set; }
 
         public string CustomerCode { get; set; }
 

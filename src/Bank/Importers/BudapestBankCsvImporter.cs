@@ -46,8 +46,8 @@ namespace Converter.Bank.Importers
                     // Rounds to whole forints, halves away from zero, so 1234.5 becomes 1235 and
                     // -1234.5 becomes -1235.
                     var amount = Math.Round(double.Parse(line[2]), MidpointRounding.AwayFromZero);
-                    var vszum = Util.SubText(CreateText(narrative, partner), softwareType);
-                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, vszum, "");
+                    var text = Util.SubText(CreateText(narrative, partner), softwareType);
+                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, text, "");
                 }
             }
 

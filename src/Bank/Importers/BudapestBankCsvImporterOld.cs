@@ -42,8 +42,8 @@ namespace Converter.Bank.Importers
                     // The amount is kept unrounded and the text is neither cleaned nor shortened
                     // for the accounting software.
                     var amount = double.Parse(line[2]);
-                    var vszum = narrative + ";" + partner;
-                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, vszum, "");
+                    var text = narrative + ";" + partner;
+                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, text, "");
                 }
             }
 

@@ -50,27 +50,27 @@ namespace Converter.Bank.Importers
                         var narrative = Util.CleanString(row.Field<string>(NARRATIVE_COLUMN_NAME) ?? string.Empty);
                         // Field<double> throws if the amount cell is empty or not numeric.
                         var amount = Math.Round(row.Field<double>(AMOUNT_COLUMN_NAME), MidpointRounding.AwayFromZero);
-                        string vszum = "";
+                        string text = "";
 
                         // With no counter account and no narrative, the partner alone becomes the
                         // text; with no account but a narrative, only the narrative is used;
                         // otherwise both are joined as "narrative;partner".
                         if (string.IsNullOrWhiteSpace(bankAccountNumber) && string.IsNullOrWhiteSpace(narrative))
                         {
-                            vszum = partner;
+                            text = partner;
                         }
                         else if (string.IsNullOrWhiteSpace(bankAccountNumber) && !string.IsNullOrWhiteSpace(narrative))
                         {
-                            vszum = narrative;
+                            text = narrative;
                         }
                         else
                         {
-                            vszum = narrative + ";" + partner;
+                            text = narrative + ";" + partner;
                         }
 
                         // The text is cut to the length the chosen accounting software allows.
-                        vszum = Util.SubText(vszum, softwareType);
-                        FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, vszum, "");
+                        text = Util.SubText(text, softwareType);
+                        FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, text, "");
                     }
                 }
             }

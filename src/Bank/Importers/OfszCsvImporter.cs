@@ -49,8 +49,8 @@ namespace Converter.Bank.Importers
                         amount = -amount;
                     }
 
-                    var vszum = Util.SubText(CreateText(narrative, partner), softwareType);
-                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, vszum, "");
+                    var text = Util.SubText(CreateText(narrative, partner), softwareType);
+                    FillImportDataTable(date, partner, bankAccountNumber, narrative, amount, text, "");
                 }
             }
 

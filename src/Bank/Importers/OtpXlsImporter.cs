@@ -44,11 +44,11 @@ namespace Converter.Bank.Importers
                     // Drops a leading "EB " prefix from the narrative, so "EB invoice 12" becomes
                     // "invoice 12".
                     narrative = narrative.StartsWith("EB ") ? narrative.Remove(0, 3) : narrative;
-                    var narrativeIndicator = line[1];
+                    var debitCreditIndicator = line[1];
                     var amount = Math.Round(double.Parse(line[2]), MidpointRounding.AwayFromZero);
                     // Column 1 holds the direction; "T" lines become negative, so 1500.5 with "T"
                     // gives -1501 after rounding away from zero.
-                    amount = narrativeIndicator == "T" ? -amount : amount;
+                    amount = debitCreditIndicator == "T" ? -amount : amount;
                     var text = Util.SubText(CreateText(narrative, name), softwareType);
 
                     FillImportDataTable(date, name, bankAccountNumber, narrative, amount, text);

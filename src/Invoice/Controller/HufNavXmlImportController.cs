@@ -47,10 +47,10 @@ namespace Converter.Invoice.Controller
                 // is reset, not marked as loaded.
                 if (this.exportParameter.ImportDataTable.Rows.Count == 0)
                 {
-                    const string caption = "Az fájl a megadott időintervallumban nem tartalmaz " +
+                    const string text = "Az fájl a megadott időintervallumban nem tartalmaz " +
                         "egy számlát sem!";
-                    const string text = "Nincs számla a megadott intervallumban!";
-                    Util.ShowInformationMsgBox(caption, text);
+                    const string caption = "Nincs számla a megadott intervallumban!";
+                    Util.ShowInformationMsgBox(text, caption);
                     userControl.Reset();
                 }
                 else

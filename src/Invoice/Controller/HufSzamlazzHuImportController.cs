@@ -44,9 +44,9 @@ namespace Converter.Invoice.Controller
                 // the control is cleared.
                 if (this.exportParameter.ImportDataTable.Rows.Count == 0)
                 {
-                    const string caption = "Az fájl a megadott időintervallumban nem tartalmaz egy számlát sem!";
-                    const string text = "Nincs számla a megadott intervallumban!";
-                    Util.ShowInformationMsgBox(caption, text);
+                    const string text = "Az fájl a megadott időintervallumban nem tartalmaz egy számlát sem!";
+                    const string caption = "Nincs számla a megadott intervallumban!";
+                    Util.ShowInformationMsgBox(text, caption);
                     userControl.Reset();
                 }
                 else

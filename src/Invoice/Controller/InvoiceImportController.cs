@@ -119,12 +119,12 @@ namespace Converter.Invoice.Controller
                 // and the error is caught below.
                 if (exportParameter.ImportDataTable == null) return;
 
-                using (SaveFileDialog openFileDialog = new SaveFileDialog())
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog())
                 {
-                    openFileDialog.Filter = GlobalStrings.CSV_FILE_FILTER;
-                    if (openFileDialog.ShowDialog() == DialogResult.OK)
+                    saveFileDialog.Filter = GlobalStrings.CSV_FILE_FILTER;
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Util.WriteDataTableToCsvFile(openFileDialog.FileName, exportParameter.ImportDataTable);
+                        Util.WriteDataTableToCsvFile(saveFileDialog.FileName, exportParameter.ImportDataTable);
                     }
                 }
             }

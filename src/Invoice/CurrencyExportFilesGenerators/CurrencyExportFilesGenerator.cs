@@ -213,8 +213,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
 
                     // On an advance, the net goes to advances received instead of revenue. The
                     // final invoice later moves it to revenue.
-                    var fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales27PctFentItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(netPrice, fentItemBuilder);
+                    var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales27PctFentItemBuilder(exportParameters);
+                    CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
 
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat27PctFelntItemBuilder(exportParameters);
                     // Advance VAT lines get a VAT collector code that differs per rate, while the
@@ -232,8 +232,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                         isUndistributedVatValueAdded = true;
                     }
 
-                    var fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales18PctFentItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(netPrice, fentItemBuilder);
+                    var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales18PctFentItemBuilder(exportParameters);
+                    CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
 
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat18PctFelntItemBuilder(exportParameters);
                     CreateAndAddFelntItemToList(item.VatValue18PctHuf, payableVatBuilder, "E8");
@@ -249,8 +249,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                         isUndistributedVatValueAdded = true;
                     }
 
-                    var fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales5PctFentItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(netPrice, fentItemBuilder);
+                    var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales5PctFentItemBuilder(exportParameters);
+                    CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
 
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat5PctFelntItemBuilder(exportParameters);
                     CreateAndAddFelntItemToList(item.VatValue5PctHuf, payableVatBuilder, "E5");
@@ -265,8 +265,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                         netPrice += undistributedVatValue;
                     }
 
-                    var netRevenueBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales0PctFentItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(netPrice, netRevenueBuilder);
+                    var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales0PctFentItemBuilder(exportParameters);
+                    CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
                 }
             }
             else
@@ -282,28 +282,28 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                 }
                 CreateAndAddFelntItemToList(item.GrossTotalHuf, receivablesBuilder);
 
-                FelntItemBuilder fentItemBuilder;
+                FelntItemBuilder advancesReceivedBuilder;
                 if (item.CurrencyInvoiceType == GlobalStrings.SALES_TO_MEMBER_STATE_INVOICE_TYPE)
                 {
-                    fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromEUSalesFelntItemBuilder(exportParameters);
+                    advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromEUSalesFelntItemBuilder(exportParameters);
                 }
                 else if (item.CurrencyInvoiceType == GlobalStrings.SERVICE_DELIVERY_TO_MEMBER_STATE_INVOICE_TYPE)
                 {
-                    fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromEUServiceDeliveryFelntItemBuilder(exportParameters);
+                    advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromEUServiceDeliveryFelntItemBuilder(exportParameters);
                 }
                 else if (item.CurrencyInvoiceType == GlobalStrings.SALES_TO_3RD_COUNTRY_INVOICE_TYPE)
                 {
-                    fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromExportSalesFelntItemBuilder(exportParameters);
+                    advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromExportSalesFelntItemBuilder(exportParameters);
                 }
                 else if (item.CurrencyInvoiceType == GlobalStrings.SERVICE_DELIVERY_TO_3RD_COUNTRY_INVOICE_TYPE)
                 {
-                    fentItemBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromExportServiceDeliveryFelntItemBuilder(exportParameters);
+                    advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromExportServiceDeliveryFelntItemBuilder(exportParameters);
                 }
                 else
                 {
                     throw new Exception("Nem kezelt számla típus: " + item.CurrencyInvoiceType);
                 }
-                CreateAndAddFelntItemToList(item.GrossTotalHuf, fentItemBuilder);
+                CreateAndAddFelntItemToList(item.GrossTotalHuf, advancesReceivedBuilder);
             }
         }
 

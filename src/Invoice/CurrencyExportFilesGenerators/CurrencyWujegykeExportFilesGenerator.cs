@@ -36,7 +36,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                 var row = new CurrencyInvoiceImportDataTableRow(dataRow);
 
                 // Rows marked to be left out of the posting are skipped without consuming a number.
-                if (row.IsNotImportColumnName)
+                if (row.IsNotExport)
                 {
                     continue;
                 }
@@ -95,28 +95,28 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             {
                 paymentType = exportParameters.MethodOfPayments[row.MethodOfPayment];
             }
-            var exportVatValue1 = string.Empty;
-            var exportVatValue2 = string.Empty;
-            var exportVatValue3 = string.Empty;
-            var exportVatValue4 = string.Empty;
+            var vatCollector27Pct = string.Empty;
+            var vatCollector18Pct = string.Empty;
+            var vatCollector5Pct = string.Empty;
+            var vatCollector0Pct = string.Empty;
             // VAT collector accounts apply only to domestic sales under cash accounting, per rate
             // present on the row.
             if (row.CurrencyInvoiceType == GlobalStrings.DOMESTIC_SALES_INVOICE_TYPE && exportParameters.IsCashAccounting)
             {
-                exportVatValue1 = row.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales27Pct : string.Empty;
-                exportVatValue2 = row.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales18Pct : string.Empty;
-                exportVatValue3 = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales5Pct : string.Empty;
-                exportVatValue4 = row.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales0Pct : string.Empty;
+                vatCollector27Pct = row.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales27Pct : string.Empty;
+                vatCollector18Pct = row.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales18Pct : string.Empty;
+                vatCollector5Pct = row.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales5Pct : string.Empty;
+                vatCollector0Pct = row.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorNetRevenueFromDomesticSales0Pct : string.Empty;
             }
 
             var felkulk = new Felkulk(row)
             {
                 Szamla = analyticsNumber.ToString() ?? "",
                 Fizmod = paymentType,
-                Ezafagyf1 = exportVatValue1,
-                Ezafagyf2 = exportVatValue2,
-                Ezafagyf3 = exportVatValue3,
-                Ezafagyf4 = exportVatValue4
+                Ezafagyf1 = vatCollector27Pct,
+                Ezafagyf2 = vatCollector18Pct,
+                Ezafagyf3 = vatCollector5Pct,
+                Ezafagyf4 = vatCollector0Pct
             };
 
             felkulkList.Add(felkulk);

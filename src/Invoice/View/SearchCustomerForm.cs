@@ -136,7 +136,7 @@ namespace Converter.Invoice.View
         private void TbxSearch_TextChanged(object sender, EventArgs e)
         {
             DataView dv = (dgvCustomers.DataSource as DataTable).DefaultView;
-            var l = dv.Table.Locale;
+            var previousLocale = dv.Table.Locale;
             // The table's Locale is switched to en-US only while the new RowFilter is set, so the
             // filter is parsed and applied under that culture. The previous Locale is restored
             // afterwards.
@@ -149,7 +149,7 @@ namespace Converter.Invoice.View
                 + GlobalStrings.UTCA_COLUMN_NAME + " LIKE '%" + search + "%' OR "
                 + GlobalStrings.KOZTER_COLUMN_NAME + " LIKE '%" + search + "%' OR "
                 + GlobalStrings.HAZSZAM_COLUMN_NAME + " LIKE '%" + search + "%'";
-            dv.Table.Locale = l;
+            dv.Table.Locale = previousLocale;
         }
 
         /// <summary>

@@ -13,14 +13,14 @@ namespace Converter.Invoice.View
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private readonly InvoiceImportUserControl userControl;
-        private readonly DataGridViewRow dgvCustomers;
+        private readonly DataGridViewRow customerRow;
         private readonly InvoiceExportParameters exportParameter;
 
-        public UpdateCustomerCodeForm(InvoiceImportUserControl userControl, DataGridViewRow dgvCustomers, InvoiceExportParameters exportParameter)
+        public UpdateCustomerCodeForm(InvoiceImportUserControl userControl, DataGridViewRow customerRow, InvoiceExportParameters exportParameter)
         {
             InitializeComponent();
             this.userControl = userControl ?? throw new ArgumentNullException(nameof(userControl));
-            this.dgvCustomers = dgvCustomers ?? throw new ArgumentNullException(nameof(dgvCustomers));
+            this.customerRow = customerRow ?? throw new ArgumentNullException(nameof(customerRow));
             this.exportParameter = exportParameter ?? throw new ArgumentNullException(nameof(exportParameter));
         }
 
@@ -28,9 +28,9 @@ namespace Converter.Invoice.View
         {
             log.Info(this.GetType() + " betöltése");
 
-            vevokodLabel.Text = "Vevő kódja: " + dgvCustomers.Cells["vsz"].Value.ToString();
-            cegnevLabel.Text = "Cégnév: " + dgvCustomers.Cells["vsznev"].Value.ToString();
-            cimLabel.Text = "Cím: " + dgvCustomers.Cells["irszam"].Value.ToString() + " " + dgvCustomers.Cells["helyseg"].Value.ToString() + " " + dgvCustomers.Cells["utca"].Value.ToString() + " " + dgvCustomers.Cells["kozter"].Value.ToString() + " " + dgvCustomers.Cells["hazszam"].Value.ToString();
+            vevokodLabel.Text = "Vevő kódja: " + customerRow.Cells["vsz"].Value.ToString();
+            cegnevLabel.Text = "Cégnév: " + customerRow.Cells["vsznev"].Value.ToString();
+            cimLabel.Text = "Cím: " + customerRow.Cells["irszam"].Value.ToString() + " " + customerRow.Cells["helyseg"].Value.ToString() + " " + customerRow.Cells["utca"].Value.ToString() + " " + customerRow.Cells["kozter"].Value.ToString() + " " + customerRow.Cells["hazszam"].Value.ToString();
 
             ActiveControl = vevonevSzerintSzurtSzamlakDGV;
             FeltoltVevonevSzerintSzurtSzamlakDGV();
@@ -86,7 +86,7 @@ namespace Converter.Invoice.View
                 // are all updated.
                 if (sor["Szamlasorszam"].ToString().Equals(szamlasorszam))
                 {
-                    sor["Vevokod"] = dgvCustomers.Cells["vsz"].Value;
+                    sor["Vevokod"] = customerRow.Cells["vsz"].Value;
                 }
             }
         }
