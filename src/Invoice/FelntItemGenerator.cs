@@ -12,11 +12,6 @@ namespace Converter.Invoice
     /// </summary>
     public class FelntItemGenerator
     {
-
-        private const string NORMAL_INVOICE = "N";
-        private const string ADVANCE_INVOICE = "E";
-        private const string FINAL_INVOICE = "V";
-
         private readonly InvoiceExportParameters exportParameter;
         private readonly FelntItemCreator felntItemCreator;
 
@@ -133,15 +128,15 @@ namespace Converter.Invoice
         {
             // An invoice type other than N, E or V adds no revenue or VAT lines, but the customer
             // line has already been posted.
-            if (importRow.InvoiceType == NORMAL_INVOICE)
+            if (importRow.InvoiceType == GlobalStrings.NORMAL_INVOICE_TYPE)
             {
                 NormalInvoiceBrokenDownByVat();
             }
-            else if (importRow.InvoiceType == ADVANCE_INVOICE)
+            else if (importRow.InvoiceType == GlobalStrings.ADVANCE_INVOICE_TYPE)
             {
                 AdvanceInvoiceBrokenDownByVat();
             }
-            else if (importRow.InvoiceType == FINAL_INVOICE)
+            else if (importRow.InvoiceType == GlobalStrings.FINAL_INVOICE_TYPE)
             {
                 FinalInvoiceBrokenDownByVat();
             }
@@ -353,17 +348,17 @@ namespace Converter.Invoice
                     break;
             }
 
-            if (importRow.InvoiceType == NORMAL_INVOICE)
+            if (importRow.InvoiceType == GlobalStrings.NORMAL_INVOICE_TYPE)
             {
                 NormalInvoiceBrokenDownByMethodOfPayments(revenueLedgerAccount);
             }
-            else if (importRow.InvoiceType == ADVANCE_INVOICE)
+            else if (importRow.InvoiceType == GlobalStrings.ADVANCE_INVOICE_TYPE)
             {
                 // Advance invoices ignore the account chosen by payment method. Net amounts go to
                 // AdvanceLA and VAT to VatLA.
                 AdvanceInvoiceBrokenDownByMethodOfPayments();
             }
-            else if (importRow.InvoiceType == FINAL_INVOICE)
+            else if (importRow.InvoiceType == GlobalStrings.FINAL_INVOICE_TYPE)
             {
                 FinalInvoiceBrokenDownByMethodOfPayments(revenueLedgerAccount);
             }

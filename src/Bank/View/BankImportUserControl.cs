@@ -404,11 +404,11 @@ namespace Converter.Bank.View
             // UJEGYKE, 40 otherwise.
             if (Program.globalSettings.AccountingSoftwareType == AccountingSoftwareType.UJEGYKE)
             {
-                ((DataGridViewTextBoxColumn)dgvBankImport.Columns[GlobalStrings.TEXT_COLUMN_NAME]).MaxInputLength = 25;
+                ((DataGridViewTextBoxColumn)dgvBankImport.Columns[GlobalStrings.TEXT_COLUMN_NAME]).MaxInputLength = GlobalStrings.UJEGYKE_TEXT_FIELD_LENGTH;
             }
             else
             {
-                ((DataGridViewTextBoxColumn)dgvBankImport.Columns[GlobalStrings.TEXT_COLUMN_NAME]).MaxInputLength = 40;
+                ((DataGridViewTextBoxColumn)dgvBankImport.Columns[GlobalStrings.TEXT_COLUMN_NAME]).MaxInputLength = GlobalStrings.WUJEGYKE_TEXT_FIELD_LENGTH;
             }
 
             dgvBankImport.Columns[GlobalStrings.TEXT_COLUMN_NAME].DefaultCellStyle.BackColor = Color.Cornsilk;

@@ -219,7 +219,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat27PctFelntItemBuilder(exportParameters);
                     // Advance VAT lines get a VAT collector code that differs per rate, while the
                     // advance net lines use the call without one.
-                    CreateAndAddFelntItemToList(item.VatValue27PctHuf, payableVatBuilder, "45");
+                    CreateAndAddFelntItemToList(item.VatValue27PctHuf, payableVatBuilder, GlobalStrings.PCT_27_ELOLEG_AFAGYUJTO_KOD);
                 }
 
                 if (item.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE)
@@ -236,7 +236,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
 
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat18PctFelntItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(item.VatValue18PctHuf, payableVatBuilder, "E8");
+                    CreateAndAddFelntItemToList(item.VatValue18PctHuf, payableVatBuilder, GlobalStrings.PCT_18_ELOLEG_AFAGYUJTO_KOD);
                 }
 
                 if (item.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE)
@@ -253,7 +253,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     CreateAndAddFelntItemToList(netPrice, advancesReceivedBuilder);
 
                     var payableVatBuilder = new CurrencyExportFelntItemBuilder.PayableVat5PctFelntItemBuilder(exportParameters);
-                    CreateAndAddFelntItemToList(item.VatValue5PctHuf, payableVatBuilder, "E5");
+                    CreateAndAddFelntItemToList(item.VatValue5PctHuf, payableVatBuilder, GlobalStrings.PCT_5_ELOLEG_AFAGYUJTO_KOD);
                 }
 
                 if (item.Pct0VatRate == GlobalStrings.PCT_0_VAT_RATE)
@@ -361,7 +361,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                         // to clear what the advance invoice posted there. This call carries its
                         // own VAT collector code, while the matching VAT reversal below uses the
                         // default call without one.
-                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice27PctHuf, advancesReceivedBuilder, "07");
+                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice27PctHuf, advancesReceivedBuilder, GlobalStrings.PCT_27_AFAGYUJTO_KOD);
 
                         CreateAndAddFelntItemToList(-vatValue, payableVatBuilder);
                     }
@@ -392,7 +392,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     if (item.AdvanceNetPrice18PctHuf != decimal.Zero)
                     {
                         var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales18PctFentItemBuilder(exportParameters);
-                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice18PctHuf, advancesReceivedBuilder, "06");
+                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice18PctHuf, advancesReceivedBuilder, GlobalStrings.PCT_18_AFAGYUJTO_KOD);
 
                         CreateAndAddFelntItemToList(-vatValue, payableVatBuilder);
                     }
@@ -423,7 +423,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     if (item.AdvanceNetPrice5PctHuf != decimal.Zero)
                     {
                         var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales5PctFentItemBuilder(exportParameters);
-                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice5PctHuf, advancesReceivedBuilder, "05");
+                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice5PctHuf, advancesReceivedBuilder, GlobalStrings.PCT_5_AFAGYUJTO_KOD);
 
                         CreateAndAddFelntItemToList(-vatValue, payableVatBuilder);
                     }
@@ -445,7 +445,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
                     if (item.AdvanceNetPrice0PctHuf != decimal.Zero)
                     {
                         var advancesReceivedBuilder = new CurrencyExportFelntItemBuilder.AdvancesReceivedFromDomesticSales0PctFentItemBuilder(exportParameters);
-                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice0PctHuf, advancesReceivedBuilder, "08");
+                        CreateAndAddFelntItemToList(-item.AdvanceNetPrice0PctHuf, advancesReceivedBuilder, GlobalStrings.PCT_0_AFAGYUJTO_KOD);
                     }
                 }
             }

@@ -113,7 +113,7 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
 
             var felkulk = new Felkulk(row)
             {
-                Szamla = analyticsNumber.ToString() ?? "",
+                Szamla = analyticsNumber.ToString(),
                 Fizmod = paymentType,
                 Ezafagyf1 = vatCollector27Pct,
                 Ezafagyf2 = vatCollector18Pct,
@@ -132,8 +132,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
             var felnf = new Felnf(row)
             {
                 Naplo = exportParameters.AccountingConstants.ForeignCustomerJournal,
-                Sorszam = exportParameters.ForeignCustomerJournalNumber.ToString() ?? "",
-                KonyvelesiSzamlaSorszam = analyticsNumber.ToString() ?? ""
+                Sorszam = exportParameters.ForeignCustomerJournalNumber.ToString(),
+                KonyvelesiSzamlaSorszam = analyticsNumber.ToString()
             };
             felnfList.Add(felnf);
         }

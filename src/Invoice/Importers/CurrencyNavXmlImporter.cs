@@ -169,13 +169,13 @@ namespace Converter.Invoice.Importers
                     // including 0, is added to the 0% bucket.
                     switch (item.adokulcs)
                     {
-                        case decimal pct27 when pct27 == new decimal(27):
+                        case 27m:
                             this.ModifyOrAddVatRow(GlobalStrings.PCT_27_VAT_RATE, item, invoice);
                             break;
-                        case decimal pct18 when pct18 == new decimal(18):
+                        case 18m:
                             this.ModifyOrAddVatRow(GlobalStrings.PCT_18_VAT_RATE, item, invoice);
                             break;
-                        case decimal pct5 when pct5 == new decimal(5):
+                        case 5m:
                             this.ModifyOrAddVatRow(GlobalStrings.PCT_5_VAT_RATE, item, invoice);
                             break;
                         default:

@@ -175,7 +175,7 @@ namespace Converter.Invoice.View {
         /// </summary>
         private void FillTextBoxes() {
             AccountingConstants ac = parameters.AccountingConstants;
-            tbxAnalyticsNumber.Text = parameters.AnalyticsNumber.ToString() ?? "";
+            tbxAnalyticsNumber.Text = parameters.AnalyticsNumber.ToString();
             tbxCustomerJournal.Text = ac.ForeignCustomerJournal;
             tbxDomesticReceivablesInForeignCurrencyLA.Text = ac.DomesticReceivablesInForeignCurrencyLA;
             tbxForeignReceivablesHufLA.Text = ac.ForeignReceivablesHufLA;

@@ -99,11 +99,11 @@ namespace Converter.Common.DbfStructure.Ujegyke
         {
             get
             {
-                if (this.vsznev.Length <= 50)
+                if (this.vsznev.Length <= FieldsLength.VSZNEV_FIELD_LENGTH_IN_UJEGYKE)
                 {
                     return this.vsznev;
                 }
-                return this.vsznev.Substring(0, 50);
+                return this.vsznev.Substring(0, FieldsLength.VSZNEV_FIELD_LENGTH_IN_UJEGYKE);
             }
             set
             {
