@@ -2,7 +2,7 @@ namespace Converter.Common
 {
     public static class GlobalStrings
     {
-        // A. SQL CE table Beallitasok
+        // SQL CE table Beallitasok
         public const string ACCOUNTING_SOFTWARE_TYPE_COLUMN_NAME = "KonyveloProgramTipusa";
         public const string CHECK_UPDATE_COLUMN_NAME = "FrissitesEllenorzes";
         public const string CODES_FOR_INTERNET_BUYERS_COLUMN_NAME = "InternetesVevokKodja";
@@ -10,7 +10,7 @@ namespace Converter.Common
         public const string DRIVE_COLUMN_NAME = "Meghajto";
         public const string XML_ADDED_WITH_CUSTOMER_COLUMN_NAME = "VevokoddalBovitettXml";
 
-        // B. SQL CE table Allandok, base
+        // SQL CE table Allandok, base
         public const string ADVANCE_LEDGER_ACCOUNT_COLUMN_NAME = "ElolegFokonyviSzama";
         public const string BANK_CARD_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "BankkartyaArbevetelFokonyviSzama";
         public const string BARION_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "BarionArbevetelFokonyviSzama";
@@ -46,7 +46,7 @@ namespace Converter.Common
         public const string VAT_LEDGER_ACCOUNT_COLUMN_NAME = "AfaFokonyviSzama";
         public const string VOUCHER_REVENUE_LEDGER_ACCOUNT_COLUMN_NAME = "UtalvanyArbevetelFokonyviSzama";
 
-        // C. SQL CE table Allandok, columns added by UpdateDatabaseToVersion2/3
+        // SQL CE table Allandok, columns added by UpdateDatabaseToVersion2/3
         public const string ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_0PCT_LA_COLUMN_NAME = "BelfoldiEloleg_0_FokonyviSzama";
         public const string ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_18PCT_LA_COLUMN_NAME = "BelfoldiEloleg_18_FokonyviSzama";
         public const string ADVANCES_RECEIVED_FROM_DOMESTIC_SALES_27PCT_LA_COLUMN_NAME = "BelfoldiEloleg_27_FokonyviSzama";
@@ -81,7 +81,7 @@ namespace Converter.Common
         public const string NET_REVENUE_FROM_EXPORT_SERVICE_DELIVERY_LA_COLUMN_NAME = "ExportSzolgaltatasArbevetelFokonyviSzama";
         public const string PAYABLE_VAT_LA_COLUMN_NAME = "FizetendoAfaFokonyviSzama";
 
-        // D. SQL CE table Feltetelek
+        // SQL CE table Feltetelek
         public const string COLUMN_NAME = "Oszlop";
         public const string COMPANY_ID_COLUMN_NAME = "CegAzonosito";
         public const string CONDITION_COLUMN_NAME = "Feltetel";
@@ -89,7 +89,7 @@ namespace Converter.Common
         public const string OPERATION_COLUMN_NAME = "Muvelet";
         public const string TRANSACTION_TYPE_COLUMN_NAME = "TranzakcioTipus";
 
-        // E. Column names of DataTables read from the accounting program's DBF files
+        // Column names of DataTables read from the accounting program's DBF files
         public const string ADOSZAM_COLUMN_NAME = "adoszam";
         public const string AZON_COLUMN_NAME = "azon";
         public const string EUADOSZ_COLUMN_NAME = "euadosz";
@@ -103,7 +103,7 @@ namespace Converter.Common
         public const string VSZNEV_COLUMN_NAME = "vsznev";
         public const string VSZ_COLUMN_NAME = "vsz";
 
-        // F. Export
+        // Export
         public const string FELFOK_DBF_FILE_NAME = "FELFOK.DBF";
         public const string FELKISZ_DBF_FILE_NAME = "FELKISZ.DBF";
         public const string FELKULK_DBF_FILE_NAME = "FELKULK.DBF";
@@ -111,7 +111,7 @@ namespace Converter.Common
         public const string FELNT_DBF_FILE_NAME = "FELNT.DBF";
         public const string FELVEVO_DBF_FILE_NAME = "FELVEVO.DBF";
 
-        // G. Invoice import DataTable column names
+        // Invoice import DataTable column names
         public const string BUILDING_COLUMN_NAME = "Epulet";
         public const string CITY_COLUMN_NAME = "Telepules";
         public const string COMPANY_NAME_COLUMN_NAME = "Cegnev";
@@ -161,7 +161,7 @@ namespace Converter.Common
         public const string VAT_TOTAL_COLUMN_NAME = "AfaOsszesen";
         public const string ZIP_CODE_COLUMN_NAME = "Iranyitoszam";
 
-        // H. Bank import DataTable column names
+        // Bank import DataTable column names
         public const string AMOUNT_COLUMN_NAME = "Osszeg";
         public const string BANK_ACCOUNT_NUMBER_COLUMN_NAME = "Bankszamlaszam";
         public const string CONTRA_ACCOUNT_COLUMN_NAME = "Ellenszamla";
@@ -170,7 +170,7 @@ namespace Converter.Common
         public const string PARTNER_NAME_COLUMN_NAME = "PartnerNeve";
         public const string TEXT_COLUMN_NAME = "Szoveg";
 
-        // I. DataGridView header texts
+        // DataGridView header texts
         public const string AMOUNT_COLUMN_HEADER_TEXT = "Összeg";
         public const string BANK_ACCOUNT_NUMBER_COLUMN_HEADER_TEXT = "Bankszámlaszám";
         public const string CITY_COLUMN_HEADER_TEXT = "Település";
@@ -196,7 +196,7 @@ namespace Converter.Common
         public const string VAT_TOTAL_COLUMN_HEADER_TEXT = "Áfa";
         public const string ZIP_CODE_COLUMN_HEADER_TEXT = "Irányítószám";
 
-        // J. Code values stored in rows / written to DBF
+        // Code values stored in rows / written to DBF
         public const string ADVANCE_INVOICE_TYPE = "E";
         public const string DOMESTIC_SALES_INVOICE_TYPE = "X";
         public const string FINAL_INVOICE_TYPE = "V";
@@ -219,16 +219,16 @@ namespace Converter.Common
         public const string SERVICE_DELIVERY_TO_3RD_COUNTRY_INVOICE_TYPE = "J";
         public const string SERVICE_DELIVERY_TO_MEMBER_STATE_INVOICE_TYPE = "S";
 
-        // K. File dialog filters
+        // File dialog filters
         public const string CSV_FILE_FILTER = "CSV fájl (*.csv)|*.csv";
         public const string XML_FILE_FILTER = "XML fájl (*.xml)|*.xml";
 
-        // L. Accounting-program folder names
+        // Accounting-program folder names
         public const string UJEGYKE_DIRECTORY_NAME = "UJEGYKE";
         public const string UJEGYSZ_DIRECTORY_NAME = "UJEGYSZ";
         public const string WUJEGYKE_DIRECTORY_NAME = "WUJEGYKE";
 
-        // M. Numbers
+        // Numbers
         public const int UJEGYKE_TEXT_FIELD_LENGTH = 25;
         public const int WUJEGYKE_TEXT_FIELD_LENGTH = 40;
     }

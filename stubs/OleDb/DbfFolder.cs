@@ -1,12 +1,12 @@
 // Part of the OLE DB stand-in compiled into the program (see OleDbConnection.cs): a folder of
 // .dbf tables, as Jet 4.0 "dBASE III" and VFPOLEDB see it. A table is the .dbf file of that name,
 // matched case-insensitively.
-// Reading: dBASE III tables (memo in .DBT) and Visual FoxPro tables (header byte 0x30, memo in
+// Reading: dBASE III tables (memo in .DBT) and Visual FoxPro tables (header byte 0x30 to 0x32, memo in
 // .FPT), field types C, V, M, N, F, I, Y, B, D, T, L (other types come back as byte[]). Deleted
 // records are skipped. Jet gives C fields without their trailing blanks and N fields as Double;
 // VFPOLEDB gives C fields as stored, padded, and N fields as Decimal.
 // Writing: CREATE TABLE makes a dBASE III file (char(n) -> C n, date -> D, decimal(p, s) -> N p,s)
-// and INSERT appends one record at once.
+// and INSERT appends one record at a time.
 // Code page: text is written in CP852 (DOS Latin 2, as the DOS accounting program uses) and the
 // header marks it (language driver 0x64). Reading uses the code page that the header marks
 // (852, 1250, 1252, 437 or 850); an unmarked table is read as CP852.

@@ -19,7 +19,7 @@ using Xunit;
 namespace Converter.Tests
 {
     /// <summary>
-    /// The bank screen's jobs under hu-HU, each started with the screen's own button: the dialog it
+    /// The bank screen's tasks under hu-HU, each started with the screen's own button: the dialog it
     /// opens is worked by a Dialogs handler, which fills the boxes and clicks the dialog's button.
     /// </summary>
     public class BankFormsTests : IDisposable

@@ -77,7 +77,7 @@ namespace Converter.Tests
             Directory.Delete(root, true);
         }
 
-        #region Jobs
+        #region Tests
 
         [Fact]
         public void Menu_OnlyThePlusEditionOpensTheScreen_NotForUjegysz()

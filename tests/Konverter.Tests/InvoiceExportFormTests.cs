@@ -18,7 +18,7 @@ using Xunit;
 namespace Converter.Tests
 {
     /// <summary>
-    /// The forint invoice export job: a NAV XML file imported, the company's data folder (written
+    /// The forint invoice export: a NAV XML file imported, the company's data folder (written
     /// by the test) read as the import screen reads it, every row given its customer code, and
     /// InvoiceExportForm shown and its export button clicked. The written FEL*.DBF files are read
     /// back.

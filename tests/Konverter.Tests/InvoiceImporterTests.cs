@@ -104,7 +104,7 @@ namespace Converter.Tests
 
         static DataRow Row(DataTable t, string no) => t.AsEnumerable().Single(r => r.Field<string>(GlobalStrings.INVOICE_NUMBER_COLUMN_NAME) == no);
 
-        // ---- jobs ----
+        // ---- imports ----
 
         [Fact]
         public void NavXml_ImportsInRangeForintInvoicesWithVatBuckets()

@@ -14,7 +14,7 @@ using Xunit;
 namespace Converter.Tests
 {
     /// <summary>
-    /// The shell's jobs through its forms, as ConverterForm opens them: each form is shown
+    /// The shell's tasks through its forms, as ConverterForm opens them: each form is shown
     /// non-modal and its buttons are clicked; Dialogs answers the message boxes they show.
     /// </summary>
     public class ShellFormsTests

@@ -10,8 +10,8 @@ using Converter.Common;
 namespace Converter.Bank.Importers
 {
     /// <summary>
-    /// Base for all bank importers: ReadImportFile must run before Import, and Import appends to
-    /// one shared table built in the constructor.
+    /// Base for all bank importers: ReadImportFile must run before Import, and Import adds its
+    /// rows to importDataTable, which is re-sorted and replaced after each row.
     /// </summary>
     public abstract class BankImporter
     {

@@ -731,7 +731,7 @@ namespace Converter.Invoice.Controller
             {
                 item.ReadOnly = true;
                 item.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                // Sorting is turned off so row order stays the order of the file.
+                // Sorting is turned off so row order stays the order of the import table.
                 item.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             columns[GlobalStrings.IS_NOT_EXPORT_COLUMN_NAME].ReadOnly = false;

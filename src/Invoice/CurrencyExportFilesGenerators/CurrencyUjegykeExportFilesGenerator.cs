@@ -126,8 +126,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
 
         private void GenerateFelnfDbfContent(InvoiceImportDataTableRow row)
         {
-            // This advances the shared journal counter on exportParameters, so numbering continues
-            // across calls instead of restarting.
+            // The counter on exportParameters is raised once per row, and the row's FELNT lines
+            // read the same number, so its FELNF and FELNT lines share it.
             exportParameters.ForeignCustomerJournalNumber += 1;
             var felnf = new Felnf(row)
             {

@@ -124,8 +124,8 @@ namespace Converter.Invoice.CurrencyExportFilesGenerators
 
         private void GenerateFelnfDbfContent(InvoiceImportDataTableRow row)
         {
-            // The counter lives on exportParameters and persists across runs, so journal numbers
-            // keep increasing.
+            // The counter on exportParameters is raised once per row, and the row's FELNT lines
+            // read the same number, so its FELNF and FELNT lines share it.
             exportParameters.ForeignCustomerJournalNumber += 1;
             var felnf = new Felnf(row)
             {

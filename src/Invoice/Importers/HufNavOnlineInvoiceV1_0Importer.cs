@@ -132,8 +132,8 @@ namespace Converter.Invoice.Importers
                 {
                     if (item.vatRate.ItemElementName == ItemChoiceType1.vatPercentage)
                     {
-                        // Parses using the current culture. On a culture whose decimal separator
-                        // is a comma, "0.27" can't come back as 0.27, so the rate match fails.
+                        // Parses using the current culture, the same culture ToString writes the
+                        // rate in, so the rate comes back whatever the decimal separator.
                         double vatRate = Double.Parse(item.vatRate.Item.ToString());
                         switch (vatRate)
                         {

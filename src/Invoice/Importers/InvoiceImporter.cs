@@ -11,7 +11,7 @@ namespace Converter.Invoice.Importers
     public abstract class InvoiceImporter
     {
         /// <summary>
-        /// Path of the export file; it is only opened when a subclass's ReadImportFile runs, not in
+        /// Path of the import file; it is only opened when a subclass's ReadImportFile runs, not in
         /// this constructor.
         /// </summary>
         protected string fileName;
@@ -102,8 +102,8 @@ namespace Converter.Invoice.Importers
             importRow[GlobalStrings.EXPIRY_DATE_COLUMN_NAME] = invoice.ExpiryDate;
             importRow[GlobalStrings.METHOD_OF_PAYMENT_COLUMN_NAME] = invoice.MethodOfPayment;
 
-            // Only the VAT rates present on the invoice are filled. Columns for missing rates stay
-            // unset, which leaves them DBNull in the row.
+            // Only the VAT rates present on the invoice are filled. Columns for missing rates keep
+            // the table's defaults of zero and empty.
             if (invoice.VatRows.ContainsKey(GlobalStrings.PCT_27_VAT_RATE))
             {
                 importRow[GlobalStrings.PCT_27_NET_PRICE_COLUMN_NAME] = invoice.VatRows[GlobalStrings.PCT_27_VAT_RATE].NetPrice;

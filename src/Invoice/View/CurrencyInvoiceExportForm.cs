@@ -235,7 +235,7 @@ namespace Converter.Invoice.View {
         /// Each step returns early and leaves the form usable, so a later step never runs after an
         /// earlier one fails. A true result from ValidateTextBoxes stops the export. Parameters are
         /// filled before the range check because that check reads them. They stay updated even if a
-        /// later step aborts. A decimal.Parse failure on the invoice number is caught below and
+        /// later step aborts. A decimal.Parse failure on the analytics number is caught below and
         /// shown as a message box.
         /// </summary>
         private void BtnExport_Click(object sender, EventArgs e) {

@@ -328,7 +328,8 @@ namespace Converter.Invoice.View {
 
         /// <summary>
         /// The counts are read from the generated lists only on success. Only the lists of the
-        /// program type in use are filled, so each count adds up the lists of both layouts.
+        /// program type in use are filled, so the FELVEVO and FELNF counts add up the lists of both
+        /// layouts; FELKISZ has one list.
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
             if (e.Error != null) {
