@@ -131,7 +131,7 @@ namespace Converter.Invoice
         }
 
         /// <summary>
-        /// This file is written whatever the package variant is, as long as entries exist.
+        /// This file is written whatever the accounting program type is, as long as entries exist.
         /// </summary>
         public void CreateFelfokDbfFile()
         {
@@ -336,7 +336,7 @@ namespace Converter.Invoice
     }
 
     /// <summary>
-    /// Holds the generated record lists for every package variant. Only the lists that match the
+    /// Holds the generated record lists for every accounting program type. Only the lists that match the
     /// active variant get filled.
     /// </summary>
     public class GeneraltFeladas

@@ -8,7 +8,7 @@ using System.Reflection;
 namespace Converter.Invoice.Controller
 {
     /// <summary>
-    /// Loads a tax-authority XML export, keeping only invoices inside the chosen period, with their
+    /// Loads a NAV XML export, keeping only invoices inside the chosen period, with their
     /// payment methods.
     /// </summary>
     public class HufNavXmlImportController : InvoiceImportController

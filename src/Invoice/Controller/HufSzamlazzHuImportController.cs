@@ -8,7 +8,7 @@ using log4net;
 namespace Converter.Invoice.Controller
 {
     /// <summary>
-    /// Loads an online billing service's CSV export; the base is given true here, unlike the
+    /// Loads a Számlázz.hu CSV export; the base is given true here, unlike the
     /// XML controllers.
     /// </summary>
     public class HufSzamlazzHuImportController : InvoiceImportController

@@ -7,7 +7,7 @@ namespace Converter.Invoice.Importers
     using Converter.Common;
 
     /// <summary>
-    /// Imports invoices from a parsed tax-authority export, keeping only those issued within the
+    /// Imports invoices from a parsed NAV XML export, keeping only those issued within the
     /// inclusive start and end dates.
     /// </summary>
     public class CurrencyNavXmlImporter : HufNavXmlImporter

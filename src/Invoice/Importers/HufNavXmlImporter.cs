@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 namespace Converter.Invoice.Importers
 {
     /// <summary>
-    /// Importer for the XML invoice export. ReadImportFile must run before Import, since Import
+    /// Importer for the NAV XML invoice export. ReadImportFile must run before Import, since Import
     /// walks the deserialized invoiceData.
     /// </summary>
     public class HufNavXmlImporter : InvoiceImporter

@@ -9,7 +9,7 @@ using Converter.Common;
 namespace Converter.Invoice.Importers
 {
     /// <summary>
-    /// Importer for the CSV export. Each CSV line is one item, and an invoice's lines share the
+    /// Importer for the Számlázz.hu CSV export. Each CSV line is one item, and an invoice's lines share the
     /// number in column 0.
     /// </summary>
     public class HufSzamlazzHuCsvImporter : InvoiceImporter
