@@ -50,8 +50,8 @@ namespace Converter
             
             string startMessage = "";
 
-            // programVersion is never changed in this file, so unless other code sets it, the FREE
-            // start message is logged.
+            // CheckProgramVersion sets programVersion from the activation code; without a valid
+            // one the FREE start message is logged.
             if (programVersion == ProgramVersion.STANDARD)
             {
                 startMessage = "===== START (STANDARD VERZIÓ - " + versionNumber + ") =====";

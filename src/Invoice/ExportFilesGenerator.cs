@@ -202,7 +202,7 @@ namespace Converter.Invoice
                 afagykod1 = importRow.Pct27VatRate == GlobalStrings.PCT_27_VAT_RATE ? exportParameters.VatCollector27Pct : "";
                 afagykod2 = importRow.Pct18VatRate == GlobalStrings.PCT_18_VAT_RATE ? exportParameters.VatCollector18Pct : "";
                 afagykod3 = importRow.Pct5VatRate == GlobalStrings.PCT_5_VAT_RATE ? exportParameters.VatCollector5Pct : "";
-                afagykod4 = importRow.Pct0VatRate  == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollectorPct0 : "";
+                afagykod4 = importRow.Pct0VatRate  == GlobalStrings.PCT_0_VAT_RATE ? exportParameters.VatCollector0Pct : "";
             }
 
             Felkisz newFelkisz = new Felkisz(importRow)

@@ -294,7 +294,7 @@ namespace Converter.Invoice
                 if (importRow.Pct0AdvanceNetPrice != 0)
                 {
                     var advancePct0 = new HufExportFelntItemBuilder.AdvancePct0FelntItemBuilder(exportParameter);
-                    CreateFelntItemAndAddToList(advancePct0, -importRow.Pct0AdvanceNetPrice, exportParameter.VatCollectorPct0);
+                    CreateFelntItemAndAddToList(advancePct0, -importRow.Pct0AdvanceNetPrice, exportParameter.VatCollector0Pct);
                 }
             }
         }
@@ -506,7 +506,7 @@ namespace Converter.Invoice
                 if (importRow.Pct0AdvanceNetPrice != 0)
                 {
                     var advancePct0 = new HufExportFelntItemBuilder.AdvancePct0FelntItemBuilder(exportParameter, advanceLedgerAccount);
-                    CreateFelntItemAndAddToList(advancePct0, -importRow.Pct0AdvanceNetPrice, exportParameter.VatCollectorPct0);
+                    CreateFelntItemAndAddToList(advancePct0, -importRow.Pct0AdvanceNetPrice, exportParameter.VatCollector0Pct);
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace Converter.Invoice
             VatCollector27Pct = GlobalStrings.PCT_27_AFAGYUJTO_KOD;
             VatCollector18Pct = GlobalStrings.PCT_18_AFAGYUJTO_KOD;
             VatCollector5Pct = GlobalStrings.PCT_5_AFAGYUJTO_KOD;
-            VatCollectorPct0 = GlobalStrings.PCT_0_AFAGYUJTO_KOD;
+            VatCollector0Pct = GlobalStrings.PCT_0_AFAGYUJTO_KOD;
             VatCollectorAdvance27Pct = GlobalStrings.PCT_27_ELOLEG_AFAGYUJTO_KOD;
             VatCollectorAdvance18Pct = GlobalStrings.PCT_18_ELOLEG_AFAGYUJTO_KOD;
             VatCollectorAdvance5Pct = GlobalStrings.PCT_5_ELOLEG_AFAGYUJTO_KOD;
@@ -79,7 +79,7 @@ namespace Converter.Invoice
         public string VatCollector27Pct { get; set; }
         public string VatCollector18Pct { get; set; }
         public string VatCollector5Pct { get; set; }
-        public string VatCollectorPct0 { get; set; }
+        public string VatCollector0Pct { get; set; }
         public string VatCollectorAdvance27Pct { get; set; }
         public string VatCollectorAdvance18Pct { get; set; }
         public string VatCollectorAdvance5Pct { get; set; }

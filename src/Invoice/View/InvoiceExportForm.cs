@@ -166,7 +166,7 @@ namespace Converter.Invoice.View {
             tbxPct5Collector.Text = ac.Gyujto_5;
             tbxPct0RevenueLA.Text = ac.Pct0RevenueLA;
             tbxPct0AdvanceLA.Text = ac.Pct0AdvanceLA;
-            tbxPct0VC.Text = parameters.VatCollectorPct0;
+            tbxPct0VC.Text = parameters.VatCollector0Pct;
             tbxPct0AdvanceVC.Text = parameters.VatCollectorAdvance0Pct;
             tbxPct0Collector.Text = ac.Gyujto_0;
             tbxVatLA.Text = ac.VatLA;
@@ -267,7 +267,7 @@ namespace Converter.Invoice.View {
             accountingConstants.Gyujto_5 = tbxPct5Collector.Text;
             accountingConstants.Pct0RevenueLA = tbxPct0RevenueLA.Text;
             accountingConstants.Pct0AdvanceLA = tbxPct0AdvanceLA.Text;
-            parameters.VatCollectorPct0 = tbxPct0VC.Text;
+            parameters.VatCollector0Pct = tbxPct0VC.Text;
             parameters.VatCollectorAdvance0Pct = tbxPct0AdvanceVC.Text;
             accountingConstants.Gyujto_0 = tbxPct0Collector.Text;
             accountingConstants.VatLA = tbxVatLA.Text;

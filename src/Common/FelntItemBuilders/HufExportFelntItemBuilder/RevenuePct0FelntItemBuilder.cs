@@ -26,7 +26,7 @@ namespace Converter.Common.FelntItemBuilders.HufExportFelntItemBuilder
 
         public override void BuildAfagykod()
         {
-            felntItem.Afagykod = exportParameter.IsCashAccounting || exportParameter.ExemptTaxPayer ? string.Empty : exportParameter.VatCollectorPct0;
+            felntItem.Afagykod = exportParameter.IsCashAccounting || exportParameter.ExemptTaxPayer ? string.Empty : exportParameter.VatCollector0Pct;
         }
 
         public override void BuildAfagykod(string vatCollector)
