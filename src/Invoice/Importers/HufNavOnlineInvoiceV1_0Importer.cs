@@ -105,15 +105,16 @@ namespace Converter.Invoice.Importers
             }
             else
             {
-                invoice.Customer.ZipCode = ((DetailedAddressType)customerInfo.customerAddress.Item).postalCode ?? "";
-                invoice.Customer.City = ((DetailedAddressType)customerInfo.customerAddress.Item).city ?? "";
-                invoice.Customer.StreetName = ((DetailedAddressType)customerInfo.customerAddress.Item).streetName ?? "";
-                invoice.Customer.StreetType = ((DetailedAddressType)customerInfo.customerAddress.Item).publicPlaceCategory ?? "";
-                invoice.Customer.StreetNumber = ((DetailedAddressType)customerInfo.customerAddress.Item).number ?? "";
-                invoice.Customer.Building = ((DetailedAddressType)customerInfo.customerAddress.Item).building ?? "";
-                invoice.Customer.StairCase = ((DetailedAddressType)customerInfo.customerAddress.Item).staircase ?? "";
-                invoice.Customer.Floor = ((DetailedAddressType)customerInfo.customerAddress.Item).floor ?? "";
-                invoice.Customer.Door = ((DetailedAddressType)customerInfo.customerAddress.Item).door ?? "";
+                DetailedAddressType detailedAddress = (DetailedAddressType)customerInfo.customerAddress.Item;
+                invoice.Customer.ZipCode = detailedAddress.postalCode ?? "";
+                invoice.Customer.City = detailedAddress.city ?? "";
+                invoice.Customer.StreetName = detailedAddress.streetName ?? "";
+                invoice.Customer.StreetType = detailedAddress.publicPlaceCategory ?? "";
+                invoice.Customer.StreetNumber = detailedAddress.number ?? "";
+                invoice.Customer.Building = detailedAddress.building ?? "";
+                invoice.Customer.StairCase = detailedAddress.staircase ?? "";
+                invoice.Customer.Floor = detailedAddress.floor ?? "";
+                invoice.Customer.Door = detailedAddress.door ?? "";
             }
             if (navOnlineInvoice.invoiceHead.customerInfo.customerTaxNumber != null)
             {
